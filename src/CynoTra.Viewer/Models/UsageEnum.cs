@@ -1,0 +1,6 @@
+namespace PELDEBEX.CynoTra.Viewer;
+
+public enum HelpUsage
+{
+    Analysis,
+}
