@@ -480,55 +480,55 @@ namespace PELDEBEX.CynoTra.Viewer
             Report report = new Report();
 
             // Header
-            report.Parameters["ClinicName"].Value = 
+            report.Parameters["p_Title"].Value = 
                 CynoTraConfig.InstanceOf().ClinicName;
-            report.Parameters["ClinicAddress"].Value = 
+            report.Parameters["p_footnote"].Value = 
                 CynoTraConfig.InstanceOf().Address;
-            report.Parameters["ClinicInfo"].Value = 
+            report.Parameters["p_PatientID"].Value = 
                 CynoTraConfig.InstanceOf().PhoneNumber;
 
             // Footer
             if (!string.IsNullOrEmpty(CynoTraConfig.InstanceOf().Footer))
             {
-                report.Parameters["AdditionalInfo"].Value = 
+                report.Parameters["p_DoneWheelchair"].Value = 
                     CynoTraConfig.InstanceOf().Footer;
             }
             else
             {
-                report.Parameters["AdditionalInfo"].Value = LanguageService.GetString("CynoTra_InformationText");
+                report.Parameters["p_DoneWheelchair"].Value = LanguageService.GetString("CynoTra_InformationText");
             }
 
-            report.Parameters["strDescription1"].Value =
+            report.Parameters["p_VisionDeficits"].Value =
                 LanguageService.GetString("CynoTra_Descriptionlabel1");
 
-             report.Parameters["strDescription3"].Value =
+             report.Parameters["p_configurable"].Value =
                 CynoTraConfig.InstanceOf().ShowDoctorsNotes;
             if (CynoTraConfig.InstanceOf().ShowDoctorsNotes)
             {
-                report.Parameters["strDescription3_details"].Value = 
+                report.Parameters["p_Measurements"].Value = 
                     LanguageService.GetString("CynoTra_DoctorNoteTitle");
             }
 
             // Header Images
-            report.Parameters["HeaderImage"].Value = 
+            report.Parameters["CompanyImage"].Value = 
                 LayoutResources.splash_p;
             if (!string.IsNullOrEmpty(CynoTraConfig.InstanceOf().Logo))
             {
-                report.Parameters["HeaderImage"].Value =
+                report.Parameters["CompanyImage"].Value =
                     Image.FromFile(CynoTraConfig.InstanceOf().Logo);
             }
 
-            report.Parameters["ImageGr1"].Value =
+            report.Parameters["pImageSureStd"].Value =
                 picAngle2.Image;
-            report.Parameters["ImageGr2"].Value =
+            report.Parameters["pImageExtendStd"].Value =
                 picAngle3.Image;
-            report.Parameters["ImageGrAng1"].Value =
+            report.Parameters["pImage"].Value =
                 picAngle4.Image;
-            report.Parameters["ImageGrAng2"].Value =
+            report.Parameters["pImageForwardStd"].Value =
                 picAngle1.Image;
-            report.Parameters["ImageGr"].Value =
+            report.Parameters["pImageFlexStd"].Value =
                 picFront.Image;
-            report.Parameters["ImageGrLat"].Value =
+            report.Parameters["pImageDistributionStd"].Value =
                 picLateral.Image;
 
             string name = "";
@@ -536,29 +536,29 @@ namespace PELDEBEX.CynoTra.Viewer
             if (eItemPatient != null)
                 name = eItemPatient.Name;
 
-            report.Parameters["lblInfoUserDate"].Value =
+            report.Parameters["p_TimeDistribution"].Value =
                 string.Format(LanguageService.GetString("CynoTra_DocumentedByTextDateTimeCaption"),
                     name, DateTime.UtcNow.ToShortDateString(), DateTime.UtcNow.ToShortTimeString());
 
-            report.Parameters["lblValRangMov"].Value =
+            report.Parameters["p_PatientId"].Value =
                 string.Format("   {0}   " + "DEG", _model.PostureScore);
-            report.Parameters["lblValF"].Value =
+            report.Parameters["p_RollingBallAngle"].Value =
                 string.Format("   {0}   " + "DEG", _model.HeadAPAngle);
-            report.Parameters["lblValA"].Value =
+            report.Parameters["p_FileName"].Value =
                 string.Format("   {0}   " + "DEG", _model.PelvisAPAngle);
-            report.Parameters["lblValO"].Value =
+            report.Parameters["p_Organisation"].Value =
                 string.Format("   {0}   " + "DEG", _model.ThoraxAPAngle);
 
-            report.Parameters["lblValP"].Value =
+            report.Parameters["p_RollingBallflex"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.HeadTransAngle);
-            report.Parameters["lblValAA"].Value =
+            report.Parameters["p_Building"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.PelvisTransAngle);
-            report.Parameters["lblValOP"].Value =
+            report.Parameters["p_TestDurationPram"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.ThoraxTransAngle);
 
-            report.Parameters["lblValTD1"].Value =
+            report.Parameters["p_PatientLastName"].Value =
                 string.Format("   {0}   " + "DEG", _model.FrontalDeviation);
-            report.Parameters["lblValTD2"].Value =
+            report.Parameters["p_TestDate"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.LateralDeviation);
 
             if (eItemPatient != null)
