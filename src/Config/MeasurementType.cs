@@ -1,0 +1,8 @@
+namespace PELDEBEX.Client.Config;
+
+public enum MeasurementType
+{
+    Cm,
+    Inch,
+    PSSU
+}
