@@ -766,7 +766,7 @@ namespace PELDEBEX.CynoTra.Viewer
             this.dlgOpenImageFile.DefaultExt = "jpg";
             this.dlgOpenImageFile.FileName = "Imagen";
             this.dlgOpenImageFile.Filter = "Imagenes Corporales (*.jpg;*.gif;*.bmp;*.png)|*.jpg;*.gif;*.bmp;*.png|Imágenes J" +
-    "PEG (*.jpg)|*.jpg|Imágenes GIF (*.*.gif)*.gif|Imágenes Bitmaps (*.*.bmp,*.*.png)" +
+    "PEG (*.jpg)|*.jpg|Imágenes GIF (*.*.gif)|*.gif|Imágenes Bitmaps (*.*.bmp,*.*.png)" +
     "|*.bmp;*.png";
             this.dlgOpenImageFile.Title = "Select image";
             // 
