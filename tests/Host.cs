@@ -122,16 +122,15 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Toolbar("All_StartPosturalAnalysis");
             PictureBox front = Field<PictureBox>("picFront"), lateral = Field<PictureBox>("picLateral");
             Answer(Ok, Ok, Result(extraPoints ? DialogResult.Yes : DialogResult.No));
+            if (extraPoints)
+                Answer(Ok, Ok, Ok, Ok, Ok);
             foreach (Point point in new[] { new Point(100, 100), new Point(200, 120), new Point(100, 300), new Point(200, 300), new Point(100, 500), new Point(200, 490) })
                 Click(front, point);
             foreach (Point point in new[] { new Point(150, 100), new Point(160, 300), new Point(140, 500), new Point(150, 700) })
                 Click(lateral, point);
             if (extraPoints)
-            {
-                Answer(Ok, Ok, Ok, Ok, Ok);
                 foreach (Point point in new[] { new Point(50, 150), new Point(60, 250), new Point(50, 350), new Point(60, 450) })
                     Click(front, point);
-            }
         }
 
         private void AnswerOpenDialog()
