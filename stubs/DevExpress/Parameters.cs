@@ -1,58 +1,23 @@
-// Stand-in for DevExpress.XtraReports.Parameters (DevExpress's report parameters), written for CynoTra Viewer:
-// a report's parameters, found by name as the Report's callers do.
+// Stand-in for DevExpress.XtraReports.Parameters (DevExpress's report parameters), found by name as the Report's callers do.
 using System;
-using System.Collections.ObjectModel;
+using System.Collections.Generic;
 
 namespace DevExpress.XtraReports.Parameters
 {
-    /// <summary>
-    /// A named value of a report, that labels, pictures and formatting rules can refer to.
-    /// </summary>
     public class Parameter
     {
-        /// <summary>Name the report finds the parameter by.</summary>
         public string Name { get; set; }
 
-        /// <summary>The value.</summary>
         public object Value { get; set; }
 
-        /// <summary>Type of the value.</summary>
-        public Type Type { get; set; } = typeof(string);
+        public Type Type { get; set; }
 
-        /// <summary>Whether the end user is asked for the value (the stand-in never asks).</summary>
-        public bool Visible { get; set; } = true;
+        public bool Visible { get; set; }
     }
 
-    /// <summary>
-    /// The parameters of a report; <c>parameters["name"]</c> finds one by its name.
-    /// </summary>
-    public class ParameterCollection : Collection<Parameter>
+    public class ParameterCollection : List<Parameter>
     {
-        /// <summary>
-        /// The parameter whose <see cref="Parameter.Name"/> is <paramref name="name"/>, or null if there is none.
-        /// </summary>
-        public Parameter this[string name]
-        {
-            get
-            {
-                foreach (Parameter parameter in this)
-                {
-                    if (parameter != null && string.Equals(parameter.Name, name, StringComparison.Ordinal))
-                    {
-                        return parameter;
-                    }
-                }
-                return null;
-            }
-        }
-
-        /// <summary>Adds <paramref name="parameters"/> in their order.</summary>
-        public void AddRange(Parameter[] parameters)
-        {
-            foreach (Parameter parameter in parameters)
-            {
-                Add(parameter);
-            }
-        }
+        /// <summary>The parameter named <paramref name="name"/>, or null.</summary>
+        public Parameter this[string name] => Find(parameter => parameter.Name == name);
     }
 }
