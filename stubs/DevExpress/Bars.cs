@@ -16,6 +16,12 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
+        public ItemClickEventArgs(BarItem item)
+        {
+            Item = item;
+        }
+
+        public BarItem Item { get; }
     }
 
     /// <summary>An item of the bars, shown as its button: the button's text and Enabled follow Caption and Enabled.</summary>
@@ -30,7 +36,7 @@ namespace DevExpress.XtraBars
             {
                 if (_enabled)
                 {
-                    ItemClick?.Invoke(this, new ItemClickEventArgs());
+                    ItemClick?.Invoke(this, new ItemClickEventArgs(this));
                 }
             };
         }
