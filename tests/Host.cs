@@ -86,10 +86,9 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             form.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
         };
 
-        /// <summary>A plain white photo file of the given size</summary>
+        /// <summary>A plain white photo file of the given size; no picture extension: Mono's file dialog makes thumbnails of the pictures in its folder, and can hang closing</summary>
         public string Photo(int width, int height)
         {
-            // no picture extension: Mono's file dialog makes thumbnails of pictures in its folder, and can hang closing
             string file = Path.Combine(Depot, Guid.NewGuid().ToString("N") + ".photo");
             using Bitmap bitmap = new Bitmap(width, height);
             using (Graphics graphics = Graphics.FromImage(bitmap))
@@ -101,7 +100,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         /// <summary>A 640x480 camera picture with red, green, blue and yellow quarters (top left, top right, bottom left, bottom right), set as the webcam's picture</summary>
         public void Camera()
         {
-            string file = Path.Combine(Depot, "camera.png");
+            string file = Path.Combine(Depot, "camera.photo");
             using Bitmap bitmap = new Bitmap(640, 480);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
@@ -110,7 +109,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
                 graphics.FillRectangle(Brushes.Blue, 0, 240, 320, 240);
                 graphics.FillRectangle(Brushes.Yellow, 320, 240, 320, 240);
             }
-            bitmap.Save(file);
+            bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
             Environment.SetEnvironmentVariable("CYNOTRA_WEBCAM_PICTURE", file);
         }
 
@@ -162,6 +161,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Config.LoadConfig();
             LanguageService.CurrentLanguage = "en";
             Environment.SetEnvironmentVariable("CYNOTRA_WEBCAM_PICTURE", null);
+            Directory.Delete(Depot, true);
             Xunit.Assert.Empty(Unexpected);
         }
     }
