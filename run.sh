@@ -17,7 +17,7 @@ display() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a "$@"; fi; }
 case "${1:-test}" in
   test)
     dotnet build CynoTra.Viewer.slnx -nologo -v q
-    display dotnet test CynoTra.Viewer.slnx --no-build -nologo
+    display timeout 1200 dotnet test CynoTra.Viewer.slnx --no-build -nologo
     ;;
   example)
     dotnet build example -nologo -v q

@@ -29,7 +29,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
 
         public readonly Form Main;
         public readonly PostureControl Control;
-        public readonly string Depot = Path.Combine(Path.GetTempPath(), "cynotra-tests", Guid.NewGuid().ToString("N"));
+        private static readonly string Photos = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cynotra-tests")).FullName;
+        public readonly string Depot = Path.Combine(Photos, Guid.NewGuid().ToString("N"));
         public readonly List<string> Messages = new List<string>();
         public readonly List<string> Unexpected = new List<string>();
 
@@ -86,10 +87,13 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             form.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
         };
 
-        /// <summary>A plain white photo file of the given size; no picture extension: Mono's file dialog makes thumbnails of the pictures in its folder, and can hang closing</summary>
+        /// <summary>
+        /// A plain white photo file of the given size. The photos stay in one folder, which the file dialog opens next time,
+        /// and have no picture extension: Mono's file dialog makes thumbnails of the pictures in its folder, and can hang closing
+        /// </summary>
         public string Photo(int width, int height)
         {
-            string file = Path.Combine(Depot, Guid.NewGuid().ToString("N") + ".photo");
+            string file = Path.Combine(Photos, Guid.NewGuid().ToString("N") + ".photo");
             using Bitmap bitmap = new Bitmap(width, height);
             using (Graphics graphics = Graphics.FromImage(bitmap))
                 graphics.Clear(Color.White);
@@ -100,7 +104,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         /// <summary>A 640x480 camera picture with red, green, blue and yellow quarters (top left, top right, bottom left, bottom right), set as the webcam's picture</summary>
         public void Camera()
         {
-            string file = Path.Combine(Depot, "camera.photo");
+            string file = Path.Combine(Photos, Guid.NewGuid().ToString("N") + ".photo");
             using Bitmap bitmap = new Bitmap(640, 480);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
