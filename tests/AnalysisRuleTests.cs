@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using Xunit;
@@ -54,36 +55,30 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Equal(98, model.PostureScore);
         }
 
+        private static void AssertBandEdges(Func<double, Image>[] pictures, double lastUpright, double firstMiddle, double lastMiddle, double firstOuter)
+        {
+            foreach (Func<double, Image> picture in pictures)
+            {
+                Assert.Equal(5, new[] { 0, lastMiddle, 20, -lastMiddle, -20 }.Select(angle => Colour(picture(angle))).Distinct().Count());
+                foreach (int sign in new[] { 1, -1 })
+                {
+                    Assert.Equal(Colour(picture(0)), Colour(picture(sign * lastUpright)));
+                    Assert.Equal(Colour(picture(sign * lastMiddle)), Colour(picture(sign * firstMiddle)));
+                    Assert.Equal(Colour(picture(sign * 20)), Colour(picture(sign * firstOuter)));
+                }
+            }
+        }
+
         [Fact]
         public void FrontPictures_ChangeBeyondThreeAndSevenDegrees()
         {
-            foreach (System.Func<double, Image> picture in new System.Func<double, Image>[] { ImageLoader.GetHeadFrontImage, ImageLoader.GetThoraxFrontImage, ImageLoader.GetPelvisFrontImage })
-            {
-                Assert.Equal(5, new[] { 0, 5, 20, -5, -20 }.Select(angle => Colour(picture(angle))).Distinct().Count());
-                Assert.Equal(Colour(picture(0)), Colour(picture(3)));
-                Assert.Equal(Colour(picture(5)), Colour(picture(3.01)));
-                Assert.Equal(Colour(picture(5)), Colour(picture(7)));
-                Assert.Equal(Colour(picture(20)), Colour(picture(7.01)));
-                Assert.Equal(Colour(picture(0)), Colour(picture(-3)));
-                Assert.Equal(Colour(picture(-5)), Colour(picture(-7)));
-                Assert.Equal(Colour(picture(-20)), Colour(picture(-7.01)));
-            }
+            AssertBandEdges(new Func<double, Image>[] { ImageLoader.GetHeadFrontImage, ImageLoader.GetThoraxFrontImage, ImageLoader.GetPelvisFrontImage }, 3, 3.01, 7, 7.01);
         }
 
         [Fact]
         public void SidePictures_ChangeAtFiveAndBeyondTenDegrees()
         {
-            foreach (System.Func<double, Image> picture in new System.Func<double, Image>[] { ImageLoader.GetHeadSideImage, ImageLoader.GetThoraxSideImage, ImageLoader.GetPelvisSideImage })
-            {
-                Assert.Equal(5, new[] { 0, 7, 20, -7, -20 }.Select(angle => Colour(picture(angle))).Distinct().Count());
-                Assert.Equal(Colour(picture(0)), Colour(picture(4.99)));
-                Assert.Equal(Colour(picture(7)), Colour(picture(5)));
-                Assert.Equal(Colour(picture(7)), Colour(picture(10)));
-                Assert.Equal(Colour(picture(20)), Colour(picture(10.01)));
-                Assert.Equal(Colour(picture(0)), Colour(picture(-4.99)));
-                Assert.Equal(Colour(picture(-7)), Colour(picture(-10)));
-                Assert.Equal(Colour(picture(-20)), Colour(picture(-10.01)));
-            }
+            AssertBandEdges(new Func<double, Image>[] { ImageLoader.GetHeadSideImage, ImageLoader.GetThoraxSideImage, ImageLoader.GetPelvisSideImage }, 4.99, 5, 10, 10.01);
         }
 
         [Fact]
