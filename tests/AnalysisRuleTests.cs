@@ -13,25 +13,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         private static int Colour(Image image, int x = 1, int y = 1) => ((Bitmap)image).GetPixel(x, y).ToArgb();
 
         [Fact]
-        public void ComputeAngles_IsNegativeWhenTheFirstPointIsHigherAndPositiveWhenLower()
-        {
-            PostureAnalysisModel model = new PostureAnalysisModel();
-            model.ApPoints[0] = new Point(0, 0);
-            model.ApPoints[1] = new Point(10, 10);
-            model.ApPoints[2] = new Point(0, 10);
-            model.ApPoints[3] = new Point(10, 0);
-            model.ApPoints[4] = new Point(0, 5);
-            model.ApPoints[5] = new Point(20, 5);
-
-            model.ComputeAngles();
-
-            Assert.Equal(-45, model.HeadAPAngle, 6);
-            Assert.Equal(45, model.ThoraxAPAngle, 6);
-            Assert.Equal(0, model.PelvisAPAngle, 6);
-        }
-
-        [Fact]
-        public void ComputeAngles_GivesTheLateralShiftsBothDeviationsAndTheScore()
+        public void ComputeAngles_GivesSignedTiltsLateralShiftsBothDeviationsAndTheScore()
         {
             PostureAnalysisModel model = new PostureAnalysisModel();
             model.ApPoints[0] = new Point(0, 0);
@@ -47,6 +29,9 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
 
             model.ComputeAngles();
 
+            Assert.Equal(-45, model.HeadAPAngle, 6);
+            Assert.Equal(45, model.ThoraxAPAngle, 6);
+            Assert.Equal(0, model.PelvisAPAngle, 6);
             Assert.Equal(10, model.HeadTransAngle, 6);
             Assert.Equal(-10, model.ThoraxTransAngle, 6);
             Assert.Equal(-10, model.PelvisTransAngle, 6);
