@@ -25,7 +25,9 @@ namespace PELDEBEX.CynoTra.Example
         /// </summary>
         public static Form CreateMainWindow(string[] args)
         {
-            Global.FrmMain = new Form { Text = "PELDEBEX", ClientSize = new System.Drawing.Size(820, 694) };
+            // The control as Mono lays it out (AutoScaleMode.Font) sets the window's size
+            var control = new PostureControl();
+            Global.FrmMain = new Form { Text = "PELDEBEX", ClientSize = control.Size };
             Global.TempPath = Path.GetTempPath();
 
             IEntityItem[] selected = args.Length > 0
@@ -33,7 +35,8 @@ namespace PELDEBEX.CynoTra.Example
                 : new IEntityItem[0];
             Actions.Register("PatientModule", "GetSelectedEntities", (sender, argument) => new ParameterEventArgs<IEntityItem[]>(selected));
 
-            Global.FrmMain.Controls.Add(new PostureControl { Dock = DockStyle.Fill });
+            control.Dock = DockStyle.Fill;
+            Global.FrmMain.Controls.Add(control);
             return Global.FrmMain;
         }
     }

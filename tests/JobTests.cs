@@ -31,6 +31,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Equal("Side view", host.Field<GroupBox>("grpLateral").Text);
             Assert.Equal("Take photo", host.Field<Button>("cmdCaptureSide").Text);
             Assert.All(new[] { "picAngle1", "picAngle2", "picAngle3", "picAngle4" }, name => Assert.NotNull(host.Field<PictureBox>(name).Image));
+            Assert.All(host.Control.Controls.Cast<Control>(), part => Assert.True(host.Control.ClientRectangle.Contains(part.Bounds), part.Name));
             Assert.False(host.Field<BarButtonItem>("analyzePostureItem").Enabled);
         }
 
