@@ -21,7 +21,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
     /// </summary>
     public sealed class Host : IDisposable
     {
-        private static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CynoTraConfig.xml");
+        public static readonly string ConfigFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CynoTraConfig.xml");
         private readonly string _config = File.ReadAllText(ConfigFile);
         private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
         private readonly HashSet<Form> _answered = new HashSet<Form>();

@@ -157,7 +157,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             help.Controls.OfType<Button>().Single().PerformClick();
 
             Assert.False(help.Visible);
-            Assert.Contains("<ShowAnalysisHelp>false</ShowAnalysisHelp>", File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CynoTraConfig.xml")));
+            Assert.Contains("<ShowAnalysisHelp>false</ShowAnalysisHelp>", File.ReadAllText(Host.ConfigFile));
         }
 
         [Fact]
