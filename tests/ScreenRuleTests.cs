@@ -68,6 +68,17 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         }
 
         [Fact]
+        public void Settings_AMissingFileFailsEveryTimeTheyAreAskedFor()
+        {
+            using Host host = new Host();
+            File.Delete(Host.ConfigFile);
+            typeof(CynoTraConfig).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+
+            Assert.Throws<FileNotFoundException>(() => CynoTraConfig.InstanceOf());
+            Assert.Throws<FileNotFoundException>(() => CynoTraConfig.InstanceOf());
+        }
+
+        [Fact]
         public void Analyze_OpensNoHelpWindowWhenTheSettingsSaySo()
         {
             using Host host = new Host();

@@ -66,8 +66,9 @@ namespace PELDEBEX.Client.Config
         {
             if (_instance == null)
             {
-                _instance = new CynoTraConfig();
-                _instance.LoadConfig();
+                CynoTraConfig config = new CynoTraConfig();
+                config.LoadConfig();
+                _instance = config;
             }
             return _instance;
         }
