@@ -165,6 +165,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Config.LoadConfig();
             LanguageService.CurrentLanguage = "en";
             Environment.SetEnvironmentVariable("CYNOTRA_WEBCAM_PICTURE", null);
+            Environment.SetEnvironmentVariable("TZ", null);
+            TimeZoneInfo.ClearCachedData();
             Directory.Delete(Depot, true);
             Xunit.Assert.Empty(Unexpected);
         }

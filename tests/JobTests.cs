@@ -91,6 +91,9 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             host.Analyze();
             XtraReport report = null;
             host.Answer(Host.Inspect<ReportPreviewForm>(form => report = form.Report));
+            Environment.SetEnvironmentVariable("TZ", "Asia/Seoul");
+            TimeZoneInfo.ClearCachedData();
+            DateTime printed = DateTime.Now;
 
             host.Toolbar("All_PrintPreview");
 
@@ -100,6 +103,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
                 Assert.Contains("Alice Example", pdf.GetPage(1).Text);
             Assert.Empty(Directory.GetFiles(PELDEBEX.Client.Global.Global.TempPath));
             Assert.Same(host.Field<PictureBox>("picFront").Image, report.Parameters["pImageFlexStd"].Value);
+            string stamp = (string)report.Parameters["p_TimeDistribution"].Value;
+            Assert.True(stamp.Contains(printed.ToShortTimeString()) || stamp.Contains(DateTime.Now.ToShortTimeString()), stamp);
         }
 
         [Fact]

@@ -422,7 +422,7 @@ namespace CynoTra.Viewer
 
             //Values
             report.Parameters["pmPosturalAnalysis"].Value = String.Format(LanguageService.GetString("CynoTra.Analysis"),
-                (contact != null) ? contact.Name : "", DateTime.UtcNow.ToShortDateString(), DateTime.UtcNow.ToShortTimeString());
+                (contact != null) ? contact.Name : "", DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString());
             report.Parameters["pmPSI"].Value = String.Format("{0:N0}",_model.PN);
             report.Parameters["pmRhz"].Value = String.Format("{0:F1}⁰", _model.HeadAPAngle);
             report.Parameters["pmRpz"].Value = String.Format("{0:F1}⁰", _model.PelvisAPAngle);

@@ -538,7 +538,7 @@ namespace PELDEBEX.CynoTra.Viewer
 
             report.Parameters["p_TimeDistribution"].Value =
                 string.Format(LanguageService.GetString("CynoTra_DocumentedByTextDateTimeCaption"),
-                    name, DateTime.UtcNow.ToShortDateString(), DateTime.UtcNow.ToShortTimeString());
+                    name, DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString());
 
             report.Parameters["p_PatientId"].Value =
                 string.Format("   {0}   " + "DEG", _model.PostureScore);
