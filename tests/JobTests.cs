@@ -25,7 +25,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         {
             using Host host = new Host();
 
-            foreach (string key in new[] { "All_UploadFrontSideAndLateralSide", "All_StartPosturalAnalysis", "All_PrintPreview", "All_Reset", "All_Help", "All_AboutThisSoftware" })
+            foreach (string key in new[] { "All_UploadFrontSideAndLateralSide", "All_StartPosturalAnalysis", "All_PrintPreview", "All_Reset", "CynoTra_Rotate", "All_AboutThisSoftware" })
                 Assert.True(Host.ToolbarButton(host.Control, LanguageService.GetString(key)).Visible);
             Assert.Equal("Front view", host.Field<GroupBox>("grpFront").Text);
             Assert.Equal("Side view", host.Field<GroupBox>("grpLateral").Text);
@@ -128,7 +128,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         {
             using Host host = new Host();
 
-            host.Toolbar("All_Help");
+            host.Toolbar("CynoTra_Rotate");
 
             Assert.Equal(new Size(630, 252), host.Field<PictureBox>("picFront").Image.Size);
             Assert.Equal(new Size(630, 252), host.Field<PictureBox>("picLateral").Image.Size);

@@ -93,7 +93,7 @@ namespace PELDEBEX.CynoTra.Viewer
             printPreviewItem.Caption =
                 LanguageService.GetString("All_PrintPreview");
             toolbarHelpItem.Caption =
-                LanguageService.GetString("All_Help");
+                LanguageService.GetString("CynoTra_Rotate");
             barButtonItem1.Caption =
                 LanguageService.GetString("All_AboutThisSoftware");
             barButtonItem3.Caption = LanguageService.GetString("All_Reset");
@@ -962,7 +962,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // 
             // toolbarHelpItem
             // 
-            this.toolbarHelpItem.Caption = "Help";
+            this.toolbarHelpItem.Caption = "Rotate";
             this.toolbarHelpItem.Id = 5;
             this.toolbarHelpItem.Name = "toolbarHelpItem";
             this.toolbarHelpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.picRotate_ItemClick);
