@@ -41,6 +41,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Main = Program.CreateMainWindow(args);
             Global.TempPath = Directory.CreateDirectory(Path.Combine(Depot, "temp")).FullName;
             Control = Main.Controls.OfType<PostureControl>().Single();
+            Field<OpenFileDialog>("dlgOpenImageFile").InitialDirectory = Photos;
             Main.Show();
             _timer.Tick += (sender, e) => AnswerOpenDialog();
             _timer.Start();
@@ -88,7 +89,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         };
 
         /// <summary>
-        /// A plain white photo file of the given size. The photos stay in one folder, which the file dialog opens next time,
+        /// A plain white photo file of the given size. The photos stay in one folder, which the file dialog opens,
         /// and have no picture extension: Mono's file dialog makes thumbnails of the pictures in its folder, and can hang closing
         /// </summary>
         public string Photo(int width, int height)
