@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -72,7 +73,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         {
             using Host host = new Host();
             File.Delete(Host.ConfigFile);
-            typeof(CynoTraConfig).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+            typeof(CynoTraConfig).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
             Assert.Throws<FileNotFoundException>(() => CynoTraConfig.InstanceOf());
             Assert.Throws<FileNotFoundException>(() => CynoTraConfig.InstanceOf());
