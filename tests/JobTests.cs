@@ -102,8 +102,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             using (PdfDocument pdf = PdfDocument.Open(stored.FilePath))
                 Assert.Contains("Alice Example", pdf.GetPage(1).Text);
             Assert.Empty(Directory.GetFiles(PELDEBEX.Client.Global.Global.TempPath));
-            Assert.Same(host.Field<PictureBox>("picFront").Image, report.Parameters["pImageFlexStd"].Value);
-            string stamp = (string)report.Parameters["p_TimeDistribution"].Value;
+            Assert.Same(host.Field<PictureBox>("picFront").Image, report.Parameters["ImageGr"].Value);
+            string stamp = (string)report.Parameters["lblInfoUserDate"].Value;
             Assert.True(stamp.Contains(printed.ToShortTimeString()) || stamp.Contains(DateTime.Now.ToShortTimeString()), stamp);
         }
 

@@ -152,9 +152,9 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Equal(doctorsNotes, text.Contains(LanguageService.GetString("CynoTra_DoctorNoteTitle")));
             Assert.Contains(string.Format("   {0}   DEG", host.Model.PostureScore), text);
             Assert.Contains(string.Format("   {0}   Cm", host.Model.LateralDeviation), text);
-            Assert.Equal(new Size(40, 30), ((Image)report.Parameters["CompanyImage"].Value).Size);
-            Assert.Same(host.Field<PictureBox>("picAngle3").Image, report.Parameters["pImageExtendStd"].Value);
-            Assert.Same(host.Field<PictureBox>("picAngle1").Image, report.Parameters["pImageForwardStd"].Value);
+            Assert.Equal(new Size(40, 30), ((Image)report.Parameters["HeaderImage"].Value).Size);
+            Assert.Same(host.Field<PictureBox>("picAngle3").Image, report.Parameters["ImageGr2"].Value);
+            Assert.Same(host.Field<PictureBox>("picAngle1").Image, report.Parameters["ImageGrAng2"].Value);
         }
 
         [Fact]

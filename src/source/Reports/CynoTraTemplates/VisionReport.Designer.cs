@@ -40,19 +40,19 @@ namespace PELDEBEX.CynoTra.Viewer
         private XRPictureBox xrPictureBox3;
         private XRPictureBox xrPictureBox5;
         private XRLabel XrLabel7;
-        private Parameter p_Title;
-        private Parameter p_footnote;
+        private Parameter ClinicName;
+        private Parameter ClinicAddress;
         private XRLabel XrPatientID;
-        private Parameter p_PatientID;
+        private Parameter ClinicInfo;
         private XRLabel XrAlertInfo;
         private XRLabel XrDoneWheelchair;
-        private Parameter p_DoneWheelchair;
-        private Parameter p_RollingBallAngle;
-        private Parameter p_RollingBallflex;
-        private Parameter p_FileName;
-        private Parameter p_Building;
-        private Parameter p_Organisation;
-        private Parameter p_TestDurationPram;
+        private Parameter AdditionalInfo;
+        private Parameter lblValF;
+        private Parameter lblValP;
+        private Parameter lblValA;
+        private Parameter lblValAA;
+        private Parameter lblValO;
+        private Parameter lblValOP;
         private XRLabel XrTestTime;
         private XRLabel XrOrganization;
         private XRLabel XrRoom;
@@ -60,30 +60,30 @@ namespace PELDEBEX.CynoTra.Viewer
         private XRLabel XrFlexValue;
         private XRLabel XrAngleValue;
         private XRLabel XrDocName2;
-        private Parameter p_PatientLastName;
+        private Parameter lblValTD1;
         private XRLabel XrTestDate;
-        private Parameter p_TestDate;
+        private Parameter lblValTD2;
         private XRLabel XrDocDesc;
-        private Parameter p_PatientId;
+        private Parameter lblValRangMov;
         private XRLabel labelPrepared;
-        private Parameter p_TimeDistribution;
-        private Parameter pImageSureStd;
-        private Parameter pImageExtendStd;
-        private Parameter pImage;
-        private Parameter pImageForwardStd;
-        private Parameter pImageFlexStd;
-        private Parameter pImageDistributionStd;
-        private Parameter CompanyImage;
+        private Parameter lblInfoUserDate;
+        private Parameter ImageGr1;
+        private Parameter ImageGr2;
+        private Parameter ImageGrAng1;
+        private Parameter ImageGrAng2;
+        private Parameter ImageGr;
+        private Parameter ImageGrLat;
+        private Parameter HeaderImage;
         private XRLabel XrPatientInfo;
         private XRLabel XrMeasurement;
-        private Parameter p_Measurements;
+        private Parameter strDescription3_details;
         private FormattingRule ShowFootnote;
-        private Parameter p_configurable;
+        private Parameter strDescription3;
         private FormattingRule HideCoverValue;
         private XRShape shapeFooter;
         private FormattingRule ShowFooter;
         private FormattingRule HideFooter;
-        private Parameter p_VisionDeficits;
+        private Parameter strDescription1;
         private XRLabel XrVisionDeficits;
         
         public Report()
@@ -126,25 +126,25 @@ namespace PELDEBEX.CynoTra.Viewer
             this.Detail = new DevExpress.XtraReports.UI.DetailBand();
             this.XrPatientInfo = new DevExpress.XtraReports.UI.XRLabel();
             this.XrDocDesc = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_PatientId = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValRangMov = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrDocName2 = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_PatientLastName = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValTD1 = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrTestDate = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_TestDate = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValTD2 = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrTestTime = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_TestDurationPram = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValOP = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrOrganization = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_Organisation = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValO = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrRoom = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_Building = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValAA = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrFileName = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_FileName = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValA = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrFlexValue = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_RollingBallflex = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValP = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrAngleValue = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_RollingBallAngle = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblValF = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrDoneWheelchair = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_DoneWheelchair = new DevExpress.XtraReports.Parameters.Parameter();
+            this.AdditionalInfo = new DevExpress.XtraReports.Parameters.Parameter();
             this.xrPictureBox5 = new DevExpress.XtraReports.UI.XRPictureBox();
             this.ShowFootnote = new DevExpress.XtraReports.UI.FormattingRule();
             this.HideCoverValue = new DevExpress.XtraReports.UI.FormattingRule();
@@ -170,29 +170,29 @@ namespace PELDEBEX.CynoTra.Viewer
             this.HideFooter = new DevExpress.XtraReports.UI.FormattingRule();
             this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
             this.XrMeasurement = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_Measurements = new DevExpress.XtraReports.Parameters.Parameter();
+            this.strDescription3_details = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrPatientID = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_PatientID = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ClinicInfo = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrAlertInfo = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_footnote = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ClinicAddress = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrLabel7 = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_Title = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ClinicName = new DevExpress.XtraReports.Parameters.Parameter();
             this.xrPictureBoxLogo = new DevExpress.XtraReports.UI.XRPictureBox();
             this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
             this.labelPrepared = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_TimeDistribution = new DevExpress.XtraReports.Parameters.Parameter();
+            this.lblInfoUserDate = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrLabel15 = new DevExpress.XtraReports.UI.XRLabel();
             this.XrCurrentDateTime = new DevExpress.XtraReports.UI.XRLabel();
-            this.p_configurable = new DevExpress.XtraReports.Parameters.Parameter();
-            this.p_VisionDeficits = new DevExpress.XtraReports.Parameters.Parameter();
+            this.strDescription3 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.strDescription1 = new DevExpress.XtraReports.Parameters.Parameter();
             this.XrVisionDeficits = new DevExpress.XtraReports.UI.XRLabel();
-            this.pImageExtendStd = new DevExpress.XtraReports.Parameters.Parameter();
-            this.pImageSureStd = new DevExpress.XtraReports.Parameters.Parameter();
-            this.pImage = new DevExpress.XtraReports.Parameters.Parameter();
-            this.pImageForwardStd = new DevExpress.XtraReports.Parameters.Parameter();
-            this.pImageFlexStd = new DevExpress.XtraReports.Parameters.Parameter();
-            this.pImageDistributionStd = new DevExpress.XtraReports.Parameters.Parameter();
-            this.CompanyImage = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ImageGr2 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ImageGr1 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ImageGrAng1 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ImageGrAng2 = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ImageGr = new DevExpress.XtraReports.Parameters.Parameter();
+            this.ImageGrLat = new DevExpress.XtraReports.Parameters.Parameter();
+            this.HeaderImage = new DevExpress.XtraReports.Parameters.Parameter();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
             // Detail
@@ -250,7 +250,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // XrDocDesc
             // 
             this.XrDocDesc.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_PatientId, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValRangMov, "Text", "")});
             this.XrDocDesc.Font = new DXFont("Arial", 12F, DXFontStyle.Bold, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrDocDesc.ForeColor = System.Drawing.Color.Red;
             this.XrDocDesc.LocationFloat = new DevExpress.Utils.PointFloat(275.4165F, 139.5833F);
@@ -261,16 +261,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrDocDesc.StylePriority.UseForeColor = false;
             this.XrDocDesc.Text = "XrDocDesc";
             // 
-            // p_PatientId
+            // lblValRangMov
             // 
-            this.p_PatientId.Name = "p_PatientId";
-            this.p_PatientId.Value = "p_PatientId";
-            this.p_PatientId.Visible = false;
+            this.lblValRangMov.Name = "lblValRangMov";
+            this.lblValRangMov.Value = "lblValRangMov";
+            this.lblValRangMov.Visible = false;
             // 
             // XrDocName2
             // 
             this.XrDocName2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_PatientLastName, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValTD1, "Text", "")});
             this.XrDocName2.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrDocName2.ForeColor = System.Drawing.Color.Red;
             this.XrDocName2.LocationFloat = new DevExpress.Utils.PointFloat(125.625F, 95.04169F);
@@ -281,16 +281,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrDocName2.StylePriority.UseForeColor = false;
             this.XrDocName2.Text = "XrDocName2";
             // 
-            // p_PatientLastName
+            // lblValTD1
             // 
-            this.p_PatientLastName.Name = "p_PatientLastName";
-            this.p_PatientLastName.Value = "p_PatientLastName";
-            this.p_PatientLastName.Visible = false;
+            this.lblValTD1.Name = "lblValTD1";
+            this.lblValTD1.Value = "lblValTD1";
+            this.lblValTD1.Visible = false;
             // 
             // XrTestDate
             // 
             this.XrTestDate.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_TestDate, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValTD2, "Text", "")});
             this.XrTestDate.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrTestDate.ForeColor = System.Drawing.Color.Red;
             this.XrTestDate.LocationFloat = new DevExpress.Utils.PointFloat(329.9581F, 95.04169F);
@@ -301,16 +301,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrTestDate.StylePriority.UseForeColor = false;
             this.XrTestDate.Text = "XrTestDate";
             // 
-            // p_TestDate
+            // lblValTD2
             // 
-            this.p_TestDate.Name = "p_TestDate";
-            this.p_TestDate.Value = "p_TestDate";
-            this.p_TestDate.Visible = false;
+            this.lblValTD2.Name = "lblValTD2";
+            this.lblValTD2.Value = "lblValTD2";
+            this.lblValTD2.Visible = false;
             // 
             // XrTestTime
             // 
             this.XrTestTime.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_TestDurationPram, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValOP, "Text", "")});
             this.XrTestTime.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrTestTime.ForeColor = System.Drawing.Color.Red;
             this.XrTestTime.LocationFloat = new DevExpress.Utils.PointFloat(290F, 72.04164F);
@@ -321,16 +321,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrTestTime.StylePriority.UseForeColor = false;
             this.XrTestTime.Text = "XrTestTime";
             // 
-            // p_TestDurationPram
+            // lblValOP
             // 
-            this.p_TestDurationPram.Name = "p_TestDurationPram";
-            this.p_TestDurationPram.Value = "p_TestDurationPram";
-            this.p_TestDurationPram.Visible = false;
+            this.lblValOP.Name = "lblValOP";
+            this.lblValOP.Value = "lblValOP";
+            this.lblValOP.Visible = false;
             // 
             // XrOrganization
             // 
             this.XrOrganization.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_Organisation, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValO, "Text", "")});
             this.XrOrganization.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrOrganization.ForeColor = System.Drawing.Color.Red;
             this.XrOrganization.LocationFloat = new DevExpress.Utils.PointFloat(290F, 49.04165F);
@@ -341,16 +341,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrOrganization.StylePriority.UseForeColor = false;
             this.XrOrganization.Text = "XrOrganization";
             // 
-            // p_Organisation
+            // lblValO
             // 
-            this.p_Organisation.Name = "p_Organisation";
-            this.p_Organisation.Value = "p_Organisation";
-            this.p_Organisation.Visible = false;
+            this.lblValO.Name = "lblValO";
+            this.lblValO.Value = "lblValO";
+            this.lblValO.Visible = false;
             // 
             // XrRoom
             // 
             this.XrRoom.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_Building, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValAA, "Text", "")});
             this.XrRoom.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrRoom.ForeColor = System.Drawing.Color.Red;
             this.XrRoom.LocationFloat = new DevExpress.Utils.PointFloat(174F, 72.0417F);
@@ -361,16 +361,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrRoom.StylePriority.UseForeColor = false;
             this.XrRoom.Text = "XrRoom";
             // 
-            // p_Building
+            // lblValAA
             // 
-            this.p_Building.Name = "p_Building";
-            this.p_Building.Value = "p_Building";
-            this.p_Building.Visible = false;
+            this.lblValAA.Name = "lblValAA";
+            this.lblValAA.Value = "lblValAA";
+            this.lblValAA.Visible = false;
             // 
             // XrFileName
             // 
             this.XrFileName.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_FileName, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValA, "Text", "")});
             this.XrFileName.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrFileName.ForeColor = System.Drawing.Color.Red;
             this.XrFileName.LocationFloat = new DevExpress.Utils.PointFloat(174F, 49.04165F);
@@ -381,16 +381,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrFileName.StylePriority.UseForeColor = false;
             this.XrFileName.Text = "XrFileName";
             // 
-            // p_FileName
+            // lblValA
             // 
-            this.p_FileName.Name = "p_FileName";
-            this.p_FileName.Value = "p_FileName";
-            this.p_FileName.Visible = false;
+            this.lblValA.Name = "lblValA";
+            this.lblValA.Value = "lblValA";
+            this.lblValA.Visible = false;
             // 
             // XrFlexValue
             // 
             this.XrFlexValue.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_RollingBallflex, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValP, "Text", "")});
             this.XrFlexValue.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrFlexValue.ForeColor = System.Drawing.Color.Red;
             this.XrFlexValue.LocationFloat = new DevExpress.Utils.PointFloat(57.99999F, 72.04164F);
@@ -401,16 +401,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrFlexValue.StylePriority.UseForeColor = false;
             this.XrFlexValue.Text = "XrFlexValue";
             // 
-            // p_RollingBallflex
+            // lblValP
             // 
-            this.p_RollingBallflex.Name = "p_RollingBallflex";
-            this.p_RollingBallflex.Value = "p_RollingBallflex";
-            this.p_RollingBallflex.Visible = false;
+            this.lblValP.Name = "lblValP";
+            this.lblValP.Value = "lblValP";
+            this.lblValP.Visible = false;
             // 
             // XrAngleValue
             // 
             this.XrAngleValue.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_RollingBallAngle, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblValF, "Text", "")});
             this.XrAngleValue.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrAngleValue.ForeColor = System.Drawing.Color.Red;
             this.XrAngleValue.LocationFloat = new DevExpress.Utils.PointFloat(57.99999F, 49.04168F);
@@ -421,16 +421,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrAngleValue.StylePriority.UseForeColor = false;
             this.XrAngleValue.Text = "XrAngleValue";
             // 
-            // p_RollingBallAngle
+            // lblValF
             // 
-            this.p_RollingBallAngle.Name = "p_RollingBallAngle";
-            this.p_RollingBallAngle.Value = "p_RollingBallAngle";
-            this.p_RollingBallAngle.Visible = false;
+            this.lblValF.Name = "lblValF";
+            this.lblValF.Value = "lblValF";
+            this.lblValF.Visible = false;
             // 
             // XrDoneWheelchair
             // 
             this.XrDoneWheelchair.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_DoneWheelchair, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.AdditionalInfo, "Text", "")});
             this.XrDoneWheelchair.Font = new DXFont("Arial", 9F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrDoneWheelchair.ForeColor = System.Drawing.Color.Red;
             this.XrDoneWheelchair.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
@@ -441,16 +441,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrDoneWheelchair.StylePriority.UseForeColor = false;
             this.XrDoneWheelchair.Text = "XrDoneWheelchair";
             // 
-            // p_DoneWheelchair
+            // AdditionalInfo
             // 
-            this.p_DoneWheelchair.Name = "p_DoneWheelchair";
-            this.p_DoneWheelchair.Value = "p_DoneWheelchair";
-            this.p_DoneWheelchair.Visible = false;
+            this.AdditionalInfo.Name = "AdditionalInfo";
+            this.AdditionalInfo.Value = "AdditionalInfo";
+            this.AdditionalInfo.Visible = false;
             // 
             // xrPictureBox5
             // 
             this.xrPictureBox5.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.pImageExtendStd, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ImageGr2, "Image", "")});
             this.xrPictureBox5.LocationFloat = new DevExpress.Utils.PointFloat(513.9998F, 22.99999F);
             this.xrPictureBox5.Name = "xrPictureBox5";
             this.xrPictureBox5.SizeF = new System.Drawing.SizeF(126F, 292F);
@@ -458,20 +458,20 @@ namespace PELDEBEX.CynoTra.Viewer
             // 
             // ShowFootnote
             // 
-            this.ShowFootnote.Condition = "[Parameters.p_footnote]";
+            this.ShowFootnote.Condition = "[Parameters.ClinicAddress]";
             this.ShowFootnote.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.ShowFootnote.Name = "ShowFootnote";
             // 
             // HideCoverValue
             // 
-            this.HideCoverValue.Condition = "![Parameters.p_configurable]";
+            this.HideCoverValue.Condition = "![Parameters.strDescription3]";
             this.HideCoverValue.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
             this.HideCoverValue.Name = "HideCoverValue";
             // 
             // xrPictureBox3
             // 
             this.xrPictureBox3.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.pImageSureStd, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ImageGr1, "Image", "")});
             this.xrPictureBox3.LocationFloat = new DevExpress.Utils.PointFloat(372.3748F, 22.99999F);
             this.xrPictureBox3.Name = "xrPictureBox3";
             this.xrPictureBox3.SizeF = new System.Drawing.SizeF(126F, 292F);
@@ -480,7 +480,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // xrPictureBox2
             // 
             this.xrPictureBox2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.pImage, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ImageGrAng1, "Image", "")});
             this.xrPictureBox2.LocationFloat = new DevExpress.Utils.PointFloat(12.50013F, 328.5417F);
             this.xrPictureBox2.Name = "xrPictureBox2";
             this.xrPictureBox2.SizeF = new System.Drawing.SizeF(146.8333F, 343.25F);
@@ -489,7 +489,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // pictureBox3_2
             // 
             this.pictureBox3_2.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.pImageForwardStd, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ImageGrAng2, "Image", "")});
             this.pictureBox3_2.LocationFloat = new DevExpress.Utils.PointFloat(173.9585F, 328.5417F);
             this.pictureBox3_2.Name = "pictureBox3_2";
             this.pictureBox3_2.SizeF = new System.Drawing.SizeF(146.8333F, 343.25F);
@@ -498,7 +498,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // xrPictureBox_Left
             // 
             this.xrPictureBox_Left.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.pImageFlexStd, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ImageGr, "Image", "")});
             this.xrPictureBox_Left.LocationFloat = new DevExpress.Utils.PointFloat(333.8334F, 328.5417F);
             this.xrPictureBox_Left.Name = "xrPictureBox_Left";
             this.xrPictureBox_Left.SizeF = new System.Drawing.SizeF(146.8333F, 343.25F);
@@ -507,7 +507,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // xrPictureBox_Right
             // 
             this.xrPictureBox_Right.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.pImageDistributionStd, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ImageGrLat, "Image", "")});
             this.xrPictureBox_Right.LocationFloat = new DevExpress.Utils.PointFloat(493.1667F, 328.5417F);
             this.xrPictureBox_Right.Name = "xrPictureBox_Right";
             this.xrPictureBox_Right.SizeF = new System.Drawing.SizeF(146.8333F, 343.25F);
@@ -668,13 +668,13 @@ namespace PELDEBEX.CynoTra.Viewer
             // 
             // ShowFooter
             // 
-            this.ShowFooter.Condition = "[Parameters.p_footnote]";
+            this.ShowFooter.Condition = "[Parameters.ClinicAddress]";
             this.ShowFooter.Formatting.Visible = DevExpress.Utils.DefaultBoolean.True;
             this.ShowFooter.Name = "ShowFooter";
             // 
             // HideFooter
             // 
-            this.HideFooter.Condition = "![Parameters.p_configurable]";
+            this.HideFooter.Condition = "![Parameters.strDescription3]";
             this.HideFooter.Formatting.Visible = DevExpress.Utils.DefaultBoolean.False;
             this.HideFooter.Name = "HideFooter";
             // 
@@ -695,7 +695,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // XrMeasurement
             // 
             this.XrMeasurement.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_Measurements, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.strDescription3_details, "Text", "")});
             this.XrMeasurement.Font = new DXFont("Arial", 12F, DXFontStyle.Bold | DXFontStyle.Underline, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrMeasurement.FormattingRules.Add(this.ShowFooter);
             this.XrMeasurement.FormattingRules.Add(this.HideFooter);
@@ -708,16 +708,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrMeasurement.Text = "XrMeasurement";
             this.XrMeasurement.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
             // 
-            // p_Measurements
+            // strDescription3_details
             // 
-            this.p_Measurements.Name = "p_Measurements";
-            this.p_Measurements.Value = "p_Measurements";
-            this.p_Measurements.Visible = false;
+            this.strDescription3_details.Name = "strDescription3_details";
+            this.strDescription3_details.Value = "strDescription3_details";
+            this.strDescription3_details.Visible = false;
             // 
             // XrPatientID
             // 
             this.XrPatientID.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_PatientID, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ClinicInfo, "Text", "")});
             this.XrPatientID.Font = new DXFont("Arial", 12F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrPatientID.LocationFloat = new DevExpress.Utils.PointFloat(151.042F, 62.25001F);
             this.XrPatientID.Name = "XrPatientID";
@@ -726,16 +726,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrPatientID.StylePriority.UseFont = false;
             this.XrPatientID.Text = "XrPatientID";
             // 
-            // p_PatientID
+            // ClinicInfo
             // 
-            this.p_PatientID.Name = "p_PatientID";
-            this.p_PatientID.Value = "p_PatientID";
-            this.p_PatientID.Visible = false;
+            this.ClinicInfo.Name = "ClinicInfo";
+            this.ClinicInfo.Value = "ClinicInfo";
+            this.ClinicInfo.Visible = false;
             // 
             // XrAlertInfo
             // 
             this.XrAlertInfo.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_footnote, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ClinicAddress, "Text", "")});
             this.XrAlertInfo.Font = new DXFont("Arial", 12F, DXFontStyle.Regular, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrAlertInfo.LocationFloat = new DevExpress.Utils.PointFloat(151.042F, 39.25001F);
             this.XrAlertInfo.Name = "XrAlertInfo";
@@ -744,16 +744,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrAlertInfo.StylePriority.UseFont = false;
             this.XrAlertInfo.Text = "XrAlertInfo";
             // 
-            // p_footnote
+            // ClinicAddress
             // 
-            this.p_footnote.Name = "p_footnote";
-            this.p_footnote.Value = "p_footnote";
-            this.p_footnote.Visible = false;
+            this.ClinicAddress.Name = "ClinicAddress";
+            this.ClinicAddress.Value = "ClinicAddress";
+            this.ClinicAddress.Visible = false;
             // 
             // XrLabel7
             // 
             this.XrLabel7.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_Title, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.ClinicName, "Text", "")});
             this.XrLabel7.Font = new DXFont("Arial", 15.75F, DXFontStyle.Bold, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(151.0417F, 10.00001F);
             this.XrLabel7.Name = "XrLabel7";
@@ -762,16 +762,16 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrLabel7.StylePriority.UseFont = false;
             this.XrLabel7.Text = "XrLabel7";
             // 
-            // p_Title
+            // ClinicName
             // 
-            this.p_Title.Name = "p_Title";
-            this.p_Title.Value = "p_Title";
-            this.p_Title.Visible = false;
+            this.ClinicName.Name = "ClinicName";
+            this.ClinicName.Value = "ClinicName";
+            this.ClinicName.Visible = false;
             // 
             // xrPictureBoxLogo
             // 
             this.xrPictureBoxLogo.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.CompanyImage, "Image", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.HeaderImage, "Image", "")});
             this.xrPictureBoxLogo.Image = ((System.Drawing.Image)(resources.GetObject("xrPictureBoxLogo.Image")));
             this.xrPictureBoxLogo.LocationFloat = new DevExpress.Utils.PointFloat(0F, 10.00001F);
             this.xrPictureBoxLogo.Name = "xrPictureBoxLogo";
@@ -791,7 +791,7 @@ namespace PELDEBEX.CynoTra.Viewer
             // labelPrepared
             // 
             this.labelPrepared.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_TimeDistribution, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.lblInfoUserDate, "Text", "")});
             this.labelPrepared.Font = new DXFont("Arial", 9.75F, DXFontStyle.Bold, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.labelPrepared.LocationFloat = new DevExpress.Utils.PointFloat(12.50013F, 63.29161F);
             this.labelPrepared.Name = "labelPrepared";
@@ -802,11 +802,11 @@ namespace PELDEBEX.CynoTra.Viewer
             this.labelPrepared.Text = "labelPrepared";
             this.labelPrepared.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
-            // p_TimeDistribution
+            // lblInfoUserDate
             // 
-            this.p_TimeDistribution.Name = "p_TimeDistribution";
-            this.p_TimeDistribution.Value = "p_TimeDistribution";
-            this.p_TimeDistribution.Visible = false;
+            this.lblInfoUserDate.Name = "lblInfoUserDate";
+            this.lblInfoUserDate.Value = "lblInfoUserDate";
+            this.lblInfoUserDate.Visible = false;
             // 
             // XrLabel15
             // 
@@ -836,22 +836,22 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrCurrentDateTime.Text = "Report current date and time";
             this.XrCurrentDateTime.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
-            // p_configurable
+            // strDescription3
             // 
-            this.p_configurable.Name = "p_configurable";
-            this.p_configurable.Type = typeof(bool);
-            this.p_configurable.Visible = false;
+            this.strDescription3.Name = "strDescription3";
+            this.strDescription3.Type = typeof(bool);
+            this.strDescription3.Visible = false;
             // 
-            // p_VisionDeficits
+            // strDescription1
             // 
-            this.p_VisionDeficits.Name = "p_VisionDeficits";
-            this.p_VisionDeficits.Value = "p_VisionDeficits";
-            this.p_VisionDeficits.Visible = false;
+            this.strDescription1.Name = "strDescription1";
+            this.strDescription1.Value = "strDescription1";
+            this.strDescription1.Visible = false;
             // 
             // XrVisionDeficits
             // 
             this.XrVisionDeficits.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding(this.p_VisionDeficits, "Text", "")});
+            new DevExpress.XtraReports.UI.XRBinding(this.strDescription1, "Text", "")});
             this.XrVisionDeficits.Font = new DXFont("Arial", 12F, DXFontStyle.Bold | DXFontStyle.Underline, DXGraphicsUnit.Point, new DXFontAdditionalProperty[] { new DXFontAdditionalProperty("GdiCharSet", ((byte)(0))) });
             this.XrVisionDeficits.FormattingRules.Add(this.ShowFooter);
             this.XrVisionDeficits.FormattingRules.Add(this.HideFooter);
@@ -864,47 +864,47 @@ namespace PELDEBEX.CynoTra.Viewer
             this.XrVisionDeficits.Text = "XrVisionDeficits";
             this.XrVisionDeficits.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
             // 
-            // pImageExtendStd
+            // ImageGr2
             // 
-            this.pImageExtendStd.Name = "pImageExtendStd";
-            this.pImageExtendStd.Type = typeof(object);
-            this.pImageExtendStd.Visible = false;
+            this.ImageGr2.Name = "ImageGr2";
+            this.ImageGr2.Type = typeof(object);
+            this.ImageGr2.Visible = false;
             // 
-            // pImageSureStd
+            // ImageGr1
             // 
-            this.pImageSureStd.Name = "pImageSureStd";
-            this.pImageSureStd.Type = typeof(object);
-            this.pImageSureStd.Visible = false;
+            this.ImageGr1.Name = "ImageGr1";
+            this.ImageGr1.Type = typeof(object);
+            this.ImageGr1.Visible = false;
             // 
-            // pImage
+            // ImageGrAng1
             // 
-            this.pImage.Name = "pImage";
-            this.pImage.Type = typeof(object);
-            this.pImage.Visible = false;
+            this.ImageGrAng1.Name = "ImageGrAng1";
+            this.ImageGrAng1.Type = typeof(object);
+            this.ImageGrAng1.Visible = false;
             // 
-            // pImageForwardStd
+            // ImageGrAng2
             // 
-            this.pImageForwardStd.Name = "pImageForwardStd";
-            this.pImageForwardStd.Type = typeof(object);
-            this.pImageForwardStd.Visible = false;
+            this.ImageGrAng2.Name = "ImageGrAng2";
+            this.ImageGrAng2.Type = typeof(object);
+            this.ImageGrAng2.Visible = false;
             // 
-            // pImageFlexStd
+            // ImageGr
             // 
-            this.pImageFlexStd.Name = "pImageFlexStd";
-            this.pImageFlexStd.Type = typeof(object);
-            this.pImageFlexStd.Visible = false;
+            this.ImageGr.Name = "ImageGr";
+            this.ImageGr.Type = typeof(object);
+            this.ImageGr.Visible = false;
             // 
-            // pImageDistributionStd
+            // ImageGrLat
             // 
-            this.pImageDistributionStd.Name = "pImageDistributionStd";
-            this.pImageDistributionStd.Type = typeof(object);
-            this.pImageDistributionStd.Visible = false;
+            this.ImageGrLat.Name = "ImageGrLat";
+            this.ImageGrLat.Type = typeof(object);
+            this.ImageGrLat.Visible = false;
             // 
-            // CompanyImage
+            // HeaderImage
             // 
-            this.CompanyImage.Name = "CompanyImage";
-            this.CompanyImage.Type = typeof(object);
-            this.CompanyImage.Visible = false;
+            this.HeaderImage.Name = "HeaderImage";
+            this.HeaderImage.Type = typeof(object);
+            this.HeaderImage.Visible = false;
             // 
             // Report
             // 
@@ -919,30 +919,30 @@ namespace PELDEBEX.CynoTra.Viewer
             this.HideCoverValue});
             this.Margins = new DevExpress.Drawing.DXMargins(100F, 100F, 238F, 100F);
             this.Parameters.AddRange(new DevExpress.XtraReports.Parameters.Parameter[] {
-            this.p_Title,
-            this.p_footnote,
-            this.p_PatientID,
-            this.p_DoneWheelchair,
-            this.p_RollingBallAngle,
-            this.p_RollingBallflex,
-            this.p_FileName,
-            this.p_Building,
-            this.p_Organisation,
-            this.p_TestDurationPram,
-            this.p_PatientLastName,
-            this.p_TestDate,
-            this.p_PatientId,
-            this.p_TimeDistribution,
-            this.pImageSureStd,
-            this.pImageExtendStd,
-            this.pImage,
-            this.pImageForwardStd,
-            this.pImageFlexStd,
-            this.pImageDistributionStd,
-            this.CompanyImage,
-            this.p_Measurements,
-            this.p_configurable,
-            this.p_VisionDeficits});
+            this.ClinicName,
+            this.ClinicAddress,
+            this.ClinicInfo,
+            this.AdditionalInfo,
+            this.lblValF,
+            this.lblValP,
+            this.lblValA,
+            this.lblValAA,
+            this.lblValO,
+            this.lblValOP,
+            this.lblValTD1,
+            this.lblValTD2,
+            this.lblValRangMov,
+            this.lblInfoUserDate,
+            this.ImageGr1,
+            this.ImageGr2,
+            this.ImageGrAng1,
+            this.ImageGrAng2,
+            this.ImageGr,
+            this.ImageGrLat,
+            this.HeaderImage,
+            this.strDescription3_details,
+            this.strDescription3,
+            this.strDescription1});
             this.Version = "25.2";
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
         }

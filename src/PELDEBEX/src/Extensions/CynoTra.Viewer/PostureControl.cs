@@ -480,55 +480,55 @@ namespace PELDEBEX.CynoTra.Viewer
             Report report = new Report();
 
             // Header
-            report.Parameters["p_Title"].Value = 
+            report.Parameters["ClinicName"].Value = 
                 CynoTraConfig.InstanceOf().ClinicName;
-            report.Parameters["p_footnote"].Value = 
+            report.Parameters["ClinicAddress"].Value = 
                 CynoTraConfig.InstanceOf().Address;
-            report.Parameters["p_PatientID"].Value = 
+            report.Parameters["ClinicInfo"].Value = 
                 CynoTraConfig.InstanceOf().PhoneNumber;
 
             // Footer
             if (!string.IsNullOrEmpty(CynoTraConfig.InstanceOf().Footer))
             {
-                report.Parameters["p_DoneWheelchair"].Value = 
+                report.Parameters["AdditionalInfo"].Value = 
                     CynoTraConfig.InstanceOf().Footer;
             }
             else
             {
-                report.Parameters["p_DoneWheelchair"].Value = LanguageService.GetString("CynoTra_InformationText");
+                report.Parameters["AdditionalInfo"].Value = LanguageService.GetString("CynoTra_InformationText");
             }
 
-            report.Parameters["p_VisionDeficits"].Value =
+            report.Parameters["strDescription1"].Value =
                 LanguageService.GetString("CynoTra_Descriptionlabel1");
 
-             report.Parameters["p_configurable"].Value =
+             report.Parameters["strDescription3"].Value =
                 CynoTraConfig.InstanceOf().ShowDoctorsNotes;
             if (CynoTraConfig.InstanceOf().ShowDoctorsNotes)
             {
-                report.Parameters["p_Measurements"].Value = 
+                report.Parameters["strDescription3_details"].Value = 
                     LanguageService.GetString("CynoTra_DoctorNoteTitle");
             }
 
             // Header Images
-            report.Parameters["CompanyImage"].Value = 
+            report.Parameters["HeaderImage"].Value = 
                 LayoutResources.splash_p;
             if (!string.IsNullOrEmpty(CynoTraConfig.InstanceOf().Logo))
             {
-                report.Parameters["CompanyImage"].Value =
+                report.Parameters["HeaderImage"].Value =
                     Image.FromFile(CynoTraConfig.InstanceOf().Logo);
             }
 
-            report.Parameters["pImageSureStd"].Value =
+            report.Parameters["ImageGr1"].Value =
                 picAngle2.Image;
-            report.Parameters["pImageExtendStd"].Value =
+            report.Parameters["ImageGr2"].Value =
                 picAngle3.Image;
-            report.Parameters["pImage"].Value =
+            report.Parameters["ImageGrAng1"].Value =
                 picAngle4.Image;
-            report.Parameters["pImageForwardStd"].Value =
+            report.Parameters["ImageGrAng2"].Value =
                 picAngle1.Image;
-            report.Parameters["pImageFlexStd"].Value =
+            report.Parameters["ImageGr"].Value =
                 picFront.Image;
-            report.Parameters["pImageDistributionStd"].Value =
+            report.Parameters["ImageGrLat"].Value =
                 picLateral.Image;
 
             string name = "";
@@ -536,29 +536,29 @@ namespace PELDEBEX.CynoTra.Viewer
             if (eItemPatient != null)
                 name = eItemPatient.Name;
 
-            report.Parameters["p_TimeDistribution"].Value =
+            report.Parameters["lblInfoUserDate"].Value =
                 string.Format(LanguageService.GetString("CynoTra_DocumentedByTextDateTimeCaption"),
                     name, DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString());
 
-            report.Parameters["p_PatientId"].Value =
+            report.Parameters["lblValRangMov"].Value =
                 string.Format("   {0}   " + "DEG", _model.PostureScore);
-            report.Parameters["p_RollingBallAngle"].Value =
+            report.Parameters["lblValF"].Value =
                 string.Format("   {0}   " + "DEG", _model.HeadAPAngle);
-            report.Parameters["p_FileName"].Value =
+            report.Parameters["lblValA"].Value =
                 string.Format("   {0}   " + "DEG", _model.PelvisAPAngle);
-            report.Parameters["p_Organisation"].Value =
+            report.Parameters["lblValO"].Value =
                 string.Format("   {0}   " + "DEG", _model.ThoraxAPAngle);
 
-            report.Parameters["p_RollingBallflex"].Value =
+            report.Parameters["lblValP"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.HeadTransAngle);
-            report.Parameters["p_Building"].Value =
+            report.Parameters["lblValAA"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.PelvisTransAngle);
-            report.Parameters["p_TestDurationPram"].Value =
+            report.Parameters["lblValOP"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.ThoraxTransAngle);
 
-            report.Parameters["p_PatientLastName"].Value =
+            report.Parameters["lblValTD1"].Value =
                 string.Format("   {0}   " + "DEG", _model.FrontalDeviation);
-            report.Parameters["p_TestDate"].Value =
+            report.Parameters["lblValTD2"].Value =
                 string.Format("   {0}   " + CynoTraConfig.InstanceOf().Measurements, _model.LateralDeviation);
 
             if (eItemPatient != null)
