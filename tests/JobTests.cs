@@ -30,7 +30,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Equal("Front view", host.Field<GroupBox>("grpFront").Text);
             Assert.Equal("Side view", host.Field<GroupBox>("grpLateral").Text);
             Assert.Equal("Take photo", host.Field<Button>("cmdCaptureSide").Text);
-            Assert.All(new[] { "picAngle1", "picAngle2", "picAngle3", "picAngle4" }, name => Assert.NotNull(host.Field<PictureBox>(name).Image));
+            Assert.All(new[] { "picSkelSideSmall", "picModelFront", "picModelSide", "picSkelFrontSmall" }, name => Assert.NotNull(host.Field<PictureBox>(name).Image));
             Assert.All(host.Control.Controls.Cast<Control>(), part => Assert.True(host.Control.ClientRectangle.Contains(part.Bounds), part.Name));
             Assert.False(host.Field<BarButtonItem>("analyzePostureItem").Enabled);
         }
@@ -69,7 +69,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         public void Analyze_ComputesAnglesFromTheClickedPointsAndBuildsTheModelPictures()
         {
             using Host host = new Host();
-            Image modelFront = host.Field<PictureBox>("picAngle2").Image;
+            Image modelFront = host.Field<PictureBox>("picModelFront").Image;
 
             host.Analyze();
 
@@ -79,8 +79,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Equal(0, host.Model.ThoraxAPAngle, 2);
             Assert.Equal(5.71, host.Model.PelvisAPAngle, 2);
             Assert.Equal(3.03, host.Model.HeadTransAngle, 2);
-            Assert.NotSame(modelFront, host.Field<PictureBox>("picAngle2").Image);
-            Assert.Equal(new Size(126, 312), host.Field<PictureBox>("picAngle3").Image.Size);
+            Assert.NotSame(modelFront, host.Field<PictureBox>("picModelFront").Image);
+            Assert.Equal(new Size(126, 312), host.Field<PictureBox>("picModelSide").Image.Size);
             Assert.True(host.Field<BarButtonItem>("printPreviewItem").Enabled);
         }
 
@@ -118,7 +118,7 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             PictureBox front = host.Field<PictureBox>("picFront");
             Assert.Equal(new Size(252, 630), front.Image.Size);
             Assert.Equal(DockStyle.Fill, front.Dock);
-            Assert.Equal(new Size(126, 315), host.Field<PictureBox>("picAngle4").Image.Size);
+            Assert.Equal(new Size(126, 315), host.Field<PictureBox>("picSkelFrontSmall").Image.Size);
             Assert.False(host.Field<BarButtonItem>("analyzePostureItem").Enabled);
             Assert.False(host.Field<BarButtonItem>("printPreviewItem").Enabled);
         }

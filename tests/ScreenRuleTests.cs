@@ -121,8 +121,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Color line = unit == MeasurementType.Cm ? Color.LimeGreen : Color.Black;
             Assert.Equal(line.ToArgb(), Colour(host.Field<PictureBox>("picLateral").Image, new Point(foot.X + 3, foot.Y / 2)));
             ResourceManager resources = new ResourceManager("PELDEBEX.CynoTra.Viewer.Properties.Resources", typeof(PostureControl).Assembly);
-            Assert.Equal(Colour((Image)resources.GetObject(front), Point.Empty), Colour(host.Field<PictureBox>("picAngle4").Image, Point.Empty));
-            Assert.Equal(Colour((Image)resources.GetObject(side), Point.Empty), Colour(host.Field<PictureBox>("picAngle1").Image, Point.Empty));
+            Assert.Equal(Colour((Image)resources.GetObject(front), Point.Empty), Colour(host.Field<PictureBox>("picSkelFrontSmall").Image, Point.Empty));
+            Assert.Equal(Colour((Image)resources.GetObject(side), Point.Empty), Colour(host.Field<PictureBox>("picSkelSideSmall").Image, Point.Empty));
         }
 
         [Theory]
@@ -153,8 +153,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Contains(string.Format("   {0}   DEG", host.Model.PostureScore), text);
             Assert.Contains(string.Format("   {0}   Cm", host.Model.LateralDeviation), text);
             Assert.Equal(new Size(40, 30), ((Image)report.Parameters["HeaderImage"].Value).Size);
-            Assert.Same(host.Field<PictureBox>("picAngle3").Image, report.Parameters["ImageGr2"].Value);
-            Assert.Same(host.Field<PictureBox>("picAngle1").Image, report.Parameters["ImageGrAng2"].Value);
+            Assert.Same(host.Field<PictureBox>("picModelSide").Image, report.Parameters["ImageGr2"].Value);
+            Assert.Same(host.Field<PictureBox>("picSkelSideSmall").Image, report.Parameters["ImageGrAng2"].Value);
         }
 
         [Fact]

@@ -33,12 +33,12 @@ namespace PELDEBEX.CynoTra.Viewer
         private static readonly ILogger Logger = AppLogger.CreateLogger(System.Reflection.MethodBase.GetCurrentMethod()?.DeclaringType);
         private AnalysisStage _Stage;
         private PostureAnalysisModel _model;
-        private bool _showAnalysis;
+        private bool _hasExtraPoints;
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.PictureBox picAngle1;
-        private System.Windows.Forms.PictureBox picAngle4;
-        private System.Windows.Forms.PictureBox picAngle2;
-        private System.Windows.Forms.PictureBox picAngle3;
+        private System.Windows.Forms.PictureBox picSkelSideSmall;
+        private System.Windows.Forms.PictureBox picSkelFrontSmall;
+        private System.Windows.Forms.PictureBox picModelFront;
+        private System.Windows.Forms.PictureBox picModelSide;
         private System.Windows.Forms.OpenFileDialog dlgOpenImageFile;
         private System.Windows.Forms.GroupBox grpFront;
         private System.Windows.Forms.PictureBox picFront;
@@ -48,14 +48,14 @@ namespace PELDEBEX.CynoTra.Viewer
         private DevExpress.XtraBars.Bar bar2;
         private DevExpress.XtraBars.BarButtonItem uploadFrontImgItem;
         private DevExpress.XtraBars.BarButtonItem analyzePostureItem;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem resetItem;
         private DevExpress.XtraBars.BarButtonItem printPreviewItem;
         private DevExpress.XtraBars.BarDockControl barDockControl1;
         private DevExpress.XtraBars.BarDockControl barDockControl2;
         private DevExpress.XtraBars.BarDockControl barDockControl3;
         private DevExpress.XtraBars.BarDockControl barDockControl4;
-        private DevExpress.XtraBars.BarButtonItem toolbarHelpItem;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem rotateItem;
+        private DevExpress.XtraBars.BarButtonItem aboutItem;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private DevExpress.XtraEditors.SimpleButton cmdCaptureFront;
@@ -71,7 +71,7 @@ namespace PELDEBEX.CynoTra.Viewer
             InitializeComponent();
             _Stage = AnalysisStage.None;
 
-            _showAnalysis = false;
+            _hasExtraPoints = false;
 
             LoadImages();
             ChangeUILanguage();
@@ -92,11 +92,11 @@ namespace PELDEBEX.CynoTra.Viewer
                 LanguageService.GetString("All_StartPosturalAnalysis");
             printPreviewItem.Caption =
                 LanguageService.GetString("All_PrintPreview");
-            toolbarHelpItem.Caption =
+            rotateItem.Caption =
                 LanguageService.GetString("CynoTra_Rotate");
-            barButtonItem1.Caption =
+            aboutItem.Caption =
                 LanguageService.GetString("All_AboutThisSoftware");
-            barButtonItem3.Caption = LanguageService.GetString("All_Reset");
+            resetItem.Caption = LanguageService.GetString("All_Reset");
                 grpFront.Text =
                 LanguageService.GetString("All_PosturalAnalysisFrontSide");
             grpLateral.Text =
@@ -142,14 +142,14 @@ namespace PELDEBEX.CynoTra.Viewer
             printPreviewItem.Enabled = false;
             picFront.Image = LayoutResources.skel_front;
             picLateral.Image = LayoutResources.skel_side;
-            picAngle4.Image = LayoutResources.skel_front_small;
-            picAngle1.Image = LayoutResources.skel_side_small;
-            picAngle2.Image = LayoutResources.model_front;
-            picAngle3.Image = LayoutResources.model_side;
+            picSkelFrontSmall.Image = LayoutResources.skel_front_small;
+            picSkelSideSmall.Image = LayoutResources.skel_side_small;
+            picModelFront.Image = LayoutResources.model_front;
+            picModelSide.Image = LayoutResources.model_side;
             picFront.Cursor = Cursors.Default;
             picLateral.Cursor = Cursors.Default;
             _Stage = AnalysisStage.None;
-            _showAnalysis = false;
+            _hasExtraPoints = false;
 
             picFront.Dock = DockStyle.Fill;
             picFront.SizeMode = PictureBoxSizeMode.Zoom;
@@ -157,12 +157,12 @@ namespace PELDEBEX.CynoTra.Viewer
             picLateral.SizeMode = PictureBoxSizeMode.Zoom;
         }
 
-        private void barButtonItem3_ItemClick(object sender, ItemClickEventArgs e)
+        private void resetItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             LoadImages();
         }
 
-        private void beanButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        private void analyzePostureItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (CynoTraConfig.InstanceOf().ShowAnalysisHelp)
             {
@@ -173,7 +173,7 @@ namespace PELDEBEX.CynoTra.Viewer
             picFront.Cursor = Cursors.Cross;
             _Stage = AnalysisStage.AP1;
             analyzePostureItem.Enabled = false;
-            _showAnalysis = false;
+            _hasExtraPoints = false;
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace PELDEBEX.CynoTra.Viewer
                 {
                     _model.ApPoints[1] = clickPt;
                     _Stage = AnalysisStage.AP3;
-                    GraphicsUtil.DrawSmallLine(picAngle2, Color.Red, _model.ApPoints[0], _model.ApPoints[1], panel1);
+                    GraphicsUtil.DrawSmallLine(picModelFront, Color.Red, _model.ApPoints[0], _model.ApPoints[1], panel1);
                 }
                 else if (_Stage == AnalysisStage.AP3)
                 {
@@ -247,7 +247,7 @@ namespace PELDEBEX.CynoTra.Viewer
                 {
                     _model.ApPoints[3] = clickPt;
                     _Stage = AnalysisStage.AP5;
-                    GraphicsUtil.DrawSmallLine(picAngle2, Color.Red, _model.ApPoints[2], _model.ApPoints[3], panel1);
+                    GraphicsUtil.DrawSmallLine(picModelFront, Color.Red, _model.ApPoints[2], _model.ApPoints[3], panel1);
                 }
                 else if (_Stage == AnalysisStage.AP5)
                 {
@@ -260,7 +260,7 @@ namespace PELDEBEX.CynoTra.Viewer
                     _Stage = AnalysisStage.Lateral1;
                     picFront.Cursor = Cursors.Default;
                     picLateral.Cursor = Cursors.Cross;
-                    GraphicsUtil.DrawSmallLine(picAngle2, Color.Red, _model.ApPoints[4], _model.ApPoints[5], panel1);
+                    GraphicsUtil.DrawSmallLine(picModelFront, Color.Red, _model.ApPoints[4], _model.ApPoints[5], panel1);
                     MessageBox.Show(LanguageService.GetString("All_NowSelectLateralSidePointsOfAnalysis"), LanguageService.GetString("All_Info"));
                 }
             }
@@ -347,19 +347,19 @@ namespace PELDEBEX.CynoTra.Viewer
                 {
                     _model.Lateral[1] = clickPt;
                     _Stage = AnalysisStage.Lateral3;
-                    GraphicsUtil.DrawSmallLine(picAngle3, Color.Red, _model.Lateral[0], _model.Lateral[1], panel2);
+                    GraphicsUtil.DrawSmallLine(picModelSide, Color.Red, _model.Lateral[0], _model.Lateral[1], panel2);
                 }
                 else if (_Stage == AnalysisStage.Lateral3)
                 {
                     _model.Lateral[2] = clickPt;
                     _Stage = AnalysisStage.Lateral4;
-                    GraphicsUtil.DrawSmallLine(picAngle3, Color.Red, _model.Lateral[1], _model.Lateral[2], panel2);
+                    GraphicsUtil.DrawSmallLine(picModelSide, Color.Red, _model.Lateral[1], _model.Lateral[2], panel2);
                 }
                 else if (_Stage == AnalysisStage.Lateral4)
                 {
                     _model.Lateral[3] = clickPt;
 
-                    GraphicsUtil.DrawSmallLine(picAngle3, Color.Red, _model.Lateral[2], _model.Lateral[3], panel2);
+                    GraphicsUtil.DrawSmallLine(picModelSide, Color.Red, _model.Lateral[2], _model.Lateral[3], panel2);
 
                     _Stage = AnalysisStage.None;
                     picLateral.Cursor = Cursors.Default;
@@ -371,7 +371,7 @@ namespace PELDEBEX.CynoTra.Viewer
                         MessageBox.Show(LanguageService.GetString("CynoTra_MsgNowSelectPointsOfExtraAppointmentLine1"), LanguageService.GetString("All_Info"));
                         _Stage = AnalysisStage.APX1;
                         picFront.Cursor = Cursors.Cross;
-                        _showAnalysis = true;
+                        _hasExtraPoints = true;
                         return;
                     }
 
@@ -416,7 +416,7 @@ namespace PELDEBEX.CynoTra.Viewer
             }
 
             // Draw extra point lines
-            if (_showAnalysis)
+            if (_hasExtraPoints)
             {
                 GraphicsUtil.DrawLine(picFront, Color.Blue, _model.ApMarkerPoints[0], _model.ApMarkerPoints[1]);
                 GraphicsUtil.DrawLine(picFront, Color.Blue, _model.ApMarkerPoints[1], _model.ApMarkerPoints[2]);
@@ -425,18 +425,18 @@ namespace PELDEBEX.CynoTra.Viewer
 
             if (CynoTraConfig.InstanceOf().Measurements == MeasurementType.Cm)
             {
-                picAngle4.Image = LayoutResources.Image040103;
-                picAngle1.Image = LayoutResources.Image040205;
+                picSkelFrontSmall.Image = LayoutResources.Image040103;
+                picSkelSideSmall.Image = LayoutResources.Image040205;
             }
             if (CynoTraConfig.InstanceOf().Measurements == MeasurementType.Inch)
             {
-                picAngle4.Image = LayoutResources.Image040102;
-                picAngle1.Image = LayoutResources.Image040204;
+                picSkelFrontSmall.Image = LayoutResources.Image040102;
+                picSkelSideSmall.Image = LayoutResources.Image040204;
             }
 
-            picAngle2.Image =
+            picModelFront.Image =
                 ImageLoader.BuildFrontImage(_model.HeadAPAngle, _model.ThoraxAPAngle, _model.PelvisAPAngle);
-            picAngle3.Image =
+            picModelSide.Image =
                 ImageLoader.BuildSideImage(_model.HeadTransAngle, _model.ThoraxTransAngle, _model.PelvisTransAngle);
             printPreviewItem.Enabled = true;
         }
@@ -473,7 +473,7 @@ namespace PELDEBEX.CynoTra.Viewer
 
         #region Printing
 
-        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        private void printPreviewItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             Cursor = Cursors.WaitCursor;
 
@@ -519,13 +519,13 @@ namespace PELDEBEX.CynoTra.Viewer
             }
 
             report.Parameters["ImageGr1"].Value =
-                picAngle2.Image;
+                picModelFront.Image;
             report.Parameters["ImageGr2"].Value =
-                picAngle3.Image;
+                picModelSide.Image;
             report.Parameters["ImageGrAng1"].Value =
-                picAngle4.Image;
+                picSkelFrontSmall.Image;
             report.Parameters["ImageGrAng2"].Value =
-                picAngle1.Image;
+                picSkelSideSmall.Image;
             report.Parameters["ImageGr"].Value =
                 picFront.Image;
             report.Parameters["ImageGrLat"].Value =
@@ -629,7 +629,7 @@ namespace PELDEBEX.CynoTra.Viewer
         /// <summary>
         /// Displays the application about dialog
         /// </summary>
-        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        private void aboutItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             About dlg = new About();
             dlg.ShowDialog();
@@ -638,7 +638,7 @@ namespace PELDEBEX.CynoTra.Viewer
         /// <summary>
         /// Rotation of images
         /// </summary>
-        private void picRotate_ItemClick(object sender, ItemClickEventArgs e)
+        private void rotateItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             picFront.SuspendLayout();
             picFront.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -732,18 +732,18 @@ namespace PELDEBEX.CynoTra.Viewer
             this.cmdCaptureSide = new DevExpress.XtraEditors.SimpleButton();
             this.panel2 = new System.Windows.Forms.Panel();
             this.picLateral = new System.Windows.Forms.PictureBox();
-            this.picAngle3 = new System.Windows.Forms.PictureBox();
-            this.picAngle2 = new System.Windows.Forms.PictureBox();
-            this.picAngle1 = new System.Windows.Forms.PictureBox();
-            this.picAngle4 = new System.Windows.Forms.PictureBox();
+            this.picModelSide = new System.Windows.Forms.PictureBox();
+            this.picModelFront = new System.Windows.Forms.PictureBox();
+            this.picSkelSideSmall = new System.Windows.Forms.PictureBox();
+            this.picSkelFrontSmall = new System.Windows.Forms.PictureBox();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar2 = new DevExpress.XtraBars.Bar();
             this.uploadFrontImgItem = new DevExpress.XtraBars.BarButtonItem();
             this.analyzePostureItem = new DevExpress.XtraBars.BarButtonItem();
             this.printPreviewItem = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
-            this.toolbarHelpItem = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.aboutItem = new DevExpress.XtraBars.BarButtonItem();
+            this.rotateItem = new DevExpress.XtraBars.BarButtonItem();
+            this.resetItem = new DevExpress.XtraBars.BarButtonItem();
             this.barDockControl1 = new DevExpress.XtraBars.BarDockControl();
             this.barDockControl2 = new DevExpress.XtraBars.BarDockControl();
             this.barDockControl3 = new DevExpress.XtraBars.BarDockControl();
@@ -754,10 +754,10 @@ namespace PELDEBEX.CynoTra.Viewer
             this.grpLateral.SuspendLayout();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLateral)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picModelSide)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picModelFront)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSkelSideSmall)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSkelFrontSmall)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -852,45 +852,45 @@ namespace PELDEBEX.CynoTra.Viewer
             this.picLateral.TabStop = false;
             this.picLateral.MouseClick += new System.Windows.Forms.MouseEventHandler(this.picLateral_MouseClick);
             // 
-            // picAngle3
+            // picModelSide
             // 
-            this.picAngle3.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.model_side;
-            this.picAngle3.Location = new System.Drawing.Point(679, 374);
-            this.picAngle3.Name = "picAngle3";
-            this.picAngle3.Size = new System.Drawing.Size(126, 312);
-            this.picAngle3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picAngle3.TabIndex = 5;
-            this.picAngle3.TabStop = false;
+            this.picModelSide.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.model_side;
+            this.picModelSide.Location = new System.Drawing.Point(679, 374);
+            this.picModelSide.Name = "picModelSide";
+            this.picModelSide.Size = new System.Drawing.Size(126, 312);
+            this.picModelSide.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picModelSide.TabIndex = 5;
+            this.picModelSide.TabStop = false;
             // 
-            // picAngle2
+            // picModelFront
             // 
-            this.picAngle2.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.model_front;
-            this.picAngle2.Location = new System.Drawing.Point(547, 374);
-            this.picAngle2.Name = "picAngle2";
-            this.picAngle2.Size = new System.Drawing.Size(126, 312);
-            this.picAngle2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picAngle2.TabIndex = 4;
-            this.picAngle2.TabStop = false;
+            this.picModelFront.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.model_front;
+            this.picModelFront.Location = new System.Drawing.Point(547, 374);
+            this.picModelFront.Name = "picModelFront";
+            this.picModelFront.Size = new System.Drawing.Size(126, 312);
+            this.picModelFront.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picModelFront.TabIndex = 4;
+            this.picModelFront.TabStop = false;
             // 
-            // picAngle1
+            // picSkelSideSmall
             // 
-            this.picAngle1.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.skel_side_small;
-            this.picAngle1.Location = new System.Drawing.Point(679, 53);
-            this.picAngle1.Name = "picAngle1";
-            this.picAngle1.Size = new System.Drawing.Size(126, 315);
-            this.picAngle1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picAngle1.TabIndex = 3;
-            this.picAngle1.TabStop = false;
+            this.picSkelSideSmall.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.skel_side_small;
+            this.picSkelSideSmall.Location = new System.Drawing.Point(679, 53);
+            this.picSkelSideSmall.Name = "picSkelSideSmall";
+            this.picSkelSideSmall.Size = new System.Drawing.Size(126, 315);
+            this.picSkelSideSmall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picSkelSideSmall.TabIndex = 3;
+            this.picSkelSideSmall.TabStop = false;
             // 
-            // picAngle4
+            // picSkelFrontSmall
             // 
-            this.picAngle4.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.skel_front_small;
-            this.picAngle4.Location = new System.Drawing.Point(547, 53);
-            this.picAngle4.Name = "picAngle4";
-            this.picAngle4.Size = new System.Drawing.Size(126, 315);
-            this.picAngle4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picAngle4.TabIndex = 2;
-            this.picAngle4.TabStop = false;
+            this.picSkelFrontSmall.Image = global::PELDEBEX.CynoTra.Viewer.Properties.Resources.skel_front_small;
+            this.picSkelFrontSmall.Location = new System.Drawing.Point(547, 53);
+            this.picSkelFrontSmall.Name = "picSkelFrontSmall";
+            this.picSkelFrontSmall.Size = new System.Drawing.Size(126, 315);
+            this.picSkelFrontSmall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.picSkelFrontSmall.TabIndex = 2;
+            this.picSkelFrontSmall.TabStop = false;
             // 
             // barManager1
             // 
@@ -905,9 +905,9 @@ namespace PELDEBEX.CynoTra.Viewer
             this.uploadFrontImgItem,
             this.analyzePostureItem,
             this.printPreviewItem,
-            this.barButtonItem3,
-            this.barButtonItem1,
-            this.toolbarHelpItem});
+            this.resetItem,
+            this.aboutItem,
+            this.rotateItem});
             this.barManager1.MaxItemId = 6;
             // 
             // bar2
@@ -920,9 +920,9 @@ namespace PELDEBEX.CynoTra.Viewer
             new DevExpress.XtraBars.LinkPersistInfo(this.uploadFrontImgItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.analyzePostureItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.printPreviewItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3),
-            new DevExpress.XtraBars.LinkPersistInfo(this.toolbarHelpItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.resetItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.rotateItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.aboutItem)});
             this.bar2.OptionsBar.AllowQuickCustomization = false;
             this.bar2.OptionsBar.DisableClose = true;
             this.bar2.OptionsBar.DisableCustomization = true;
@@ -943,7 +943,7 @@ namespace PELDEBEX.CynoTra.Viewer
             this.analyzePostureItem.Enabled = false;
             this.analyzePostureItem.Id = 1;
             this.analyzePostureItem.Name = "analyzePostureItem";
-            this.analyzePostureItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.beanButtonItem2_ItemClick);
+            this.analyzePostureItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.analyzePostureItem_ItemClick);
             // 
             // printPreviewItem
             // 
@@ -951,28 +951,28 @@ namespace PELDEBEX.CynoTra.Viewer
             this.printPreviewItem.Enabled = false;
             this.printPreviewItem.Id = 2;
             this.printPreviewItem.Name = "printPreviewItem";
-            this.printPreviewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.printPreviewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printPreviewItem_ItemClick);
             // 
-            // barButtonItem1
+            // aboutItem
             // 
-            this.barButtonItem1.Caption = "Information";
-            this.barButtonItem1.Id = 4;
-            this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.aboutItem.Caption = "Information";
+            this.aboutItem.Id = 4;
+            this.aboutItem.Name = "aboutItem";
+            this.aboutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aboutItem_ItemClick);
             // 
-            // toolbarHelpItem
+            // rotateItem
             // 
-            this.toolbarHelpItem.Caption = "Rotate";
-            this.toolbarHelpItem.Id = 5;
-            this.toolbarHelpItem.Name = "toolbarHelpItem";
-            this.toolbarHelpItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.picRotate_ItemClick);
+            this.rotateItem.Caption = "Rotate";
+            this.rotateItem.Id = 5;
+            this.rotateItem.Name = "rotateItem";
+            this.rotateItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.rotateItem_ItemClick);
             // 
-            // barButtonItem3
+            // resetItem
             // 
-            this.barButtonItem3.Caption = "Reset";
-            this.barButtonItem3.Id = 3;
-            this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.resetItem.Caption = "Reset";
+            this.resetItem.Id = 3;
+            this.resetItem.Name = "resetItem";
+            this.resetItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.resetItem_ItemClick);
             // 
             // barDockControl1
             // 
@@ -1008,10 +1008,10 @@ namespace PELDEBEX.CynoTra.Viewer
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.grpLateral);
             this.Controls.Add(this.grpFront);
-            this.Controls.Add(this.picAngle3);
-            this.Controls.Add(this.picAngle2);
-            this.Controls.Add(this.picAngle1);
-            this.Controls.Add(this.picAngle4);
+            this.Controls.Add(this.picModelSide);
+            this.Controls.Add(this.picModelFront);
+            this.Controls.Add(this.picSkelSideSmall);
+            this.Controls.Add(this.picSkelFrontSmall);
             this.Controls.Add(this.barDockControl3);
             this.Controls.Add(this.barDockControl4);
             this.Controls.Add(this.barDockControl2);
@@ -1026,10 +1026,10 @@ namespace PELDEBEX.CynoTra.Viewer
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLateral)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.picAngle4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picModelSide)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picModelFront)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSkelSideSmall)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSkelFrontSmall)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.ResumeLayout(false);
 
