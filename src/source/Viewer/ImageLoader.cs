@@ -5,33 +5,33 @@ namespace PELDEBEX.CynoTra.Viewer
 {
     public static class ImageLoader
     {
-        private static Size[][] apOffsets;
-        private static Size[][] apxOffsets;
-        private static Size[][] lateralOffsets;
+        private static Size[][] thoraxPelvisOffsets;
+        private static Size[][] thoraxHeadOffsets;
+        private static Size[][] thoraxHeadFrontOffsets;
 
         static ImageLoader()
         {
-            apOffsets = new Size[5][];
-            apxOffsets = new Size[5][];
-            lateralOffsets = new Size[5][];
+            thoraxPelvisOffsets = new Size[5][];
+            thoraxHeadOffsets = new Size[5][];
+            thoraxHeadFrontOffsets = new Size[5][];
 
-            apOffsets[0] = new Size[] { new Size(5, 1), new Size(5, 1), new Size(-5, 1), new Size(3, 1), new Size(5, 1) };
-            apOffsets[1] = new Size[] { new Size(-8, 1), new Size(-7, 1), new Size(-25, 1), new Size(-9, 1), new Size(-7, 1) };
-            apOffsets[2] = new Size[] { new Size(-8, 1), new Size(-7, 11), new Size(-20, 1), new Size(-9, 1), new Size(-7, 1) };
-            apOffsets[3] = new Size[] { new Size(22, 1), new Size(22, 1), new Size(10, 1), new Size(19, 1), new Size(23, 1) };
-            apOffsets[4] = new Size[] { new Size(22, 1), new Size(22, 1), new Size(8, 1), new Size(19, 1), new Size(23, 1) };
+            thoraxPelvisOffsets[0] = new Size[] { new Size(5, 1), new Size(5, 1), new Size(-5, 1), new Size(3, 1), new Size(5, 1) };
+            thoraxPelvisOffsets[1] = new Size[] { new Size(-8, 1), new Size(-7, 1), new Size(-25, 1), new Size(-9, 1), new Size(-7, 1) };
+            thoraxPelvisOffsets[2] = new Size[] { new Size(-8, 1), new Size(-7, 11), new Size(-20, 1), new Size(-9, 1), new Size(-7, 1) };
+            thoraxPelvisOffsets[3] = new Size[] { new Size(22, 1), new Size(22, 1), new Size(10, 1), new Size(19, 1), new Size(23, 1) };
+            thoraxPelvisOffsets[4] = new Size[] { new Size(22, 1), new Size(22, 1), new Size(8, 1), new Size(19, 1), new Size(23, 1) };
 
-            apxOffsets[0] = new Size[] { new Size(9, -10), new Size(8, -8), new Size(6, -10), new Size(10, -8), new Size(-5, -9) };
-            apxOffsets[1] = new Size[] { new Size(11, -10), new Size(15, -11), new Size(10, -8), new Size(14, -13), new Size(-3, -10) };
-            apxOffsets[2] = new Size[] { new Size(11, -11), new Size(13, -9), new Size(8, -5), new Size(15, -10), new Size(2, -10) };
-            apxOffsets[3] = new Size[] { new Size(7, -7), new Size(8, -11), new Size(1, -7), new Size(6, -12), new Size(-5, -10) };
-            apxOffsets[4] = new Size[] { new Size(7, -8), new Size(7, -10), new Size(1, -9), new Size(7, -10), new Size(-7, -10) };
+            thoraxHeadOffsets[0] = new Size[] { new Size(9, -10), new Size(8, -8), new Size(6, -10), new Size(10, -8), new Size(-5, -9) };
+            thoraxHeadOffsets[1] = new Size[] { new Size(11, -10), new Size(15, -11), new Size(10, -8), new Size(14, -13), new Size(-3, -10) };
+            thoraxHeadOffsets[2] = new Size[] { new Size(11, -11), new Size(13, -9), new Size(8, -5), new Size(15, -10), new Size(2, -10) };
+            thoraxHeadOffsets[3] = new Size[] { new Size(7, -7), new Size(8, -11), new Size(1, -7), new Size(6, -12), new Size(-5, -10) };
+            thoraxHeadOffsets[4] = new Size[] { new Size(7, -8), new Size(7, -10), new Size(1, -9), new Size(7, -10), new Size(-7, -10) };
 
-            lateralOffsets[0] = new Size[] { new Size(-15, -40), new Size(-12, -40), new Size(-13, -40), new Size(-15, -40), new Size(-15, -40) };
-            lateralOffsets[1] = new Size[] { new Size(7, -37), new Size(8, -35), new Size(6, -35), new Size(8, -37), new Size(9, -37) };
-            lateralOffsets[2] = new Size[] { new Size(15, -35), new Size(15, -35), new Size(13, -34), new Size(15, -35), new Size(15, -35) };
-            lateralOffsets[3] = new Size[] { new Size(-38, -38), new Size(-38, -35), new Size(-38, -38), new Size(-39, -38), new Size(-39, -38) };
-            lateralOffsets[4] = new Size[] { new Size(-43, -37), new Size(-42, -37), new Size(-42, -37), new Size(-43, -37), new Size(-43, -37) };
+            thoraxHeadFrontOffsets[0] = new Size[] { new Size(-15, -40), new Size(-12, -40), new Size(-13, -40), new Size(-15, -40), new Size(-15, -40) };
+            thoraxHeadFrontOffsets[1] = new Size[] { new Size(7, -37), new Size(8, -35), new Size(6, -35), new Size(8, -37), new Size(9, -37) };
+            thoraxHeadFrontOffsets[2] = new Size[] { new Size(15, -35), new Size(15, -35), new Size(13, -34), new Size(15, -35), new Size(15, -35) };
+            thoraxHeadFrontOffsets[3] = new Size[] { new Size(-38, -38), new Size(-38, -35), new Size(-38, -38), new Size(-39, -38), new Size(-39, -38) };
+            thoraxHeadFrontOffsets[4] = new Size[] { new Size(-43, -37), new Size(-42, -37), new Size(-42, -37), new Size(-43, -37), new Size(-43, -37) };
         }
 
         public static Image GetHeadFrontImage(double angle)
@@ -142,7 +142,7 @@ namespace PELDEBEX.CynoTra.Viewer
                 return Properties.Resources.Image020300;
         }
 
-        private static Size GetApOffsetIndex(double thoraxAngle, double pelvisAngle)
+        private static Size GetThoraxPelvisOffset(double thoraxAngle, double pelvisAngle)
         {
             int thorax = 0;
             if (thoraxAngle >= 5 && thoraxAngle <= 10)
@@ -165,10 +165,10 @@ namespace PELDEBEX.CynoTra.Viewer
             if (pelvisAngle < -10)
                 pelvis = 2;
 
-            return apOffsets[thorax][pelvis];
+            return thoraxPelvisOffsets[thorax][pelvis];
         }
 
-        private static Size GetApxOffsetIndex(double thoraxAngle, double headAngle)
+        private static Size GetThoraxHeadOffset(double thoraxAngle, double headAngle)
         {
             int thorax = 0;
             if (thoraxAngle >= 5 && thoraxAngle <= 10)
@@ -192,36 +192,36 @@ namespace PELDEBEX.CynoTra.Viewer
             if (headAngle < -10)
                 head = 2;
 
-            return apxOffsets[thorax][head];
+            return thoraxHeadOffsets[thorax][head];
         }
 
-        private static Size GetLateralIndex(double headTilt, double pelvisTilt)
+        private static Size GetThoraxHeadFrontOffset(double thoraxAngle, double headAngle)
         {
             int head = 0;
-            if (pelvisTilt >= -3 && pelvisTilt <= 3)
+            if (headAngle >= -3 && headAngle <= 3)
                 head = 0;
-            if (pelvisTilt > 3 && pelvisTilt <= 7)
+            if (headAngle > 3 && headAngle <= 7)
                 head = 3;
-            if (pelvisTilt > 7)
+            if (headAngle > 7)
                 head = 4;
-            if (pelvisTilt >= -7 && pelvisTilt < -3)
+            if (headAngle >= -7 && headAngle < -3)
                 head = 1;
-            if (pelvisTilt < -7)
+            if (headAngle < -7)
                 head = 2;
 
-            int pelvis = 0;
-            if (headTilt >= -3 && headTilt <= 3)
-                pelvis = 0;
-            if (headTilt > 3 && headTilt <= 7)
-                pelvis = 3;
-            if (headTilt > 7)
-                pelvis = 4;
-            if (headTilt >= -7 && headTilt < -3)
-                pelvis = 1;
-            if (headTilt < -7)
-                pelvis = 2;
+            int thorax = 0;
+            if (thoraxAngle >= -3 && thoraxAngle <= 3)
+                thorax = 0;
+            if (thoraxAngle > 3 && thoraxAngle <= 7)
+                thorax = 3;
+            if (thoraxAngle > 7)
+                thorax = 4;
+            if (thoraxAngle >= -7 && thoraxAngle < -3)
+                thorax = 1;
+            if (thoraxAngle < -7)
+                thorax = 2;
 
-            return lateralOffsets[pelvis][head];
+            return thoraxHeadFrontOffsets[thorax][head];
         }
 
         public static Image BuildFrontImage(double headAngle, double thoraxAngle, double pelvisAngle)
@@ -236,7 +236,7 @@ namespace PELDEBEX.CynoTra.Viewer
 
             Bitmap bmp = new Bitmap(126, 312);
 
-            headPos = Point.Add(headPos, GetLateralIndex(thoraxAngle, headAngle));
+            headPos = Point.Add(headPos, GetThoraxHeadFrontOffset(thoraxAngle, headAngle));
 
             Graphics graphics = Graphics.FromImage(bmp);
             graphics.Clear(Color.White);
@@ -260,8 +260,8 @@ namespace PELDEBEX.CynoTra.Viewer
 
             Bitmap bmp = new Bitmap(126, 312);
 
-            headPos = Point.Add(headPos, GetApxOffsetIndex(thoraxAngle, headAngle));
-            pelvisPos = Point.Add(pelvisPos, GetApOffsetIndex(thoraxAngle, pelvisAngle));
+            headPos = Point.Add(headPos, GetThoraxHeadOffset(thoraxAngle, headAngle));
+            pelvisPos = Point.Add(pelvisPos, GetThoraxPelvisOffset(thoraxAngle, pelvisAngle));
 
             Graphics graphics = Graphics.FromImage(bmp);
             graphics.Clear(Color.White);
