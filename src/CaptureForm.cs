@@ -68,33 +68,26 @@ namespace PELDEBEX.CynoTra.Viewer
 
 		private System.Drawing.Image capture()
 		{
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+
+			if(this._data != System.IntPtr.Zero)
 			{
-				{
-					{
-						System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-
-						if(this._data != System.IntPtr.Zero)
-						{
-							System.Runtime.InteropServices.Marshal.FreeCoTaskMem(this._data);
-							this._data = System.IntPtr.Zero;
-						}
-
-						this._data = this._capture.Click();
-
-						System.Drawing.Bitmap image = new System.Drawing.Bitmap(this._capture.Width, this._capture.Height, this._capture.Stride, System.Drawing.Imaging.PixelFormat.Format24bppRgb, this._data);
-						image.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
-
-						System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-						return image;
-					}
-				}
+				System.Runtime.InteropServices.Marshal.FreeCoTaskMem(this._data);
+				this._data = System.IntPtr.Zero;
 			}
+
+			this._data = this._capture.Click();
+
+			System.Drawing.Bitmap image = new System.Drawing.Bitmap(this._capture.Width, this._capture.Height, this._capture.Stride, System.Drawing.Imaging.PixelFormat.Format24bppRgb, this._data);
+			image.RotateFlip(System.Drawing.RotateFlipType.Rotate180FlipX);
+
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+			return image;
 		}
 
 		private void barButtonAccept_ItemClick(object obj, DevExpress.XtraBars.ItemClickEventArgs evt)
 		{
-			Image image =capture();
-			this.CapturedImage = cutCenterImage(image);
+			this.CapturedImage = cutCenterImage(capture());
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 
