@@ -11,8 +11,8 @@ namespace PELDEBEX.CynoTra.Viewer
 
 		private System.Windows.Forms.PictureBox pictureImage;
 		private System.Windows.Forms.Label labelVersion;
-		private System.Windows.Forms.Label labelVersion0;
-		private System.Windows.Forms.Label labelVersion1;
+		private System.Windows.Forms.Label labelCopyright;
+		private System.Windows.Forms.Label labelCompany;
 		public About()
 		{
 			//
@@ -43,8 +43,8 @@ namespace PELDEBEX.CynoTra.Viewer
 			this.components = new System.ComponentModel.Container();
 			this.pictureImage = new System.Windows.Forms.PictureBox();
 			this.labelVersion = new System.Windows.Forms.Label();
-			this.labelVersion0 = new System.Windows.Forms.Label();
-			this.labelVersion1 = new System.Windows.Forms.Label();
+			this.labelCopyright = new System.Windows.Forms.Label();
+			this.labelCompany = new System.Windows.Forms.Label();
 			((System.ComponentModel.ISupportInitialize)(this.pictureImage)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -68,31 +68,31 @@ namespace PELDEBEX.CynoTra.Viewer
 			this.labelVersion.TabIndex = 1;
 			this.labelVersion.Text = "CynoTra Viewer Ver 3.90 (N>0204)";
 			// 
-			// labelVersion0
+			// labelCopyright
 			// 
-			this.labelVersion0.AutoSize = true;
-			this.labelVersion0.Location = new System.Drawing.Point(114, 94);
-			this.labelVersion0.Name = "labelVersion0";
-			this.labelVersion0.Size = new System.Drawing.Size(139, 13);
-			this.labelVersion0.TabIndex = 2;
-			this.labelVersion0.Text = "All rights reserved(2002)";
+			this.labelCopyright.AutoSize = true;
+			this.labelCopyright.Location = new System.Drawing.Point(114, 94);
+			this.labelCopyright.Name = "labelCopyright";
+			this.labelCopyright.Size = new System.Drawing.Size(139, 13);
+			this.labelCopyright.TabIndex = 2;
+			this.labelCopyright.Text = "All rights reserved(2002)";
 			// 
-			// labelVersion1
+			// labelCompany
 			// 
-			this.labelVersion1.AutoSize = true;
-			this.labelVersion1.Location = new System.Drawing.Point(114, 12);
-			this.labelVersion1.Name = "labelVersion1";
-			this.labelVersion1.Size = new System.Drawing.Size(215, 13);
-			this.labelVersion1.TabIndex = 3;
-			this.labelVersion1.Text = "Contoso Labs Corp. ";
+			this.labelCompany.AutoSize = true;
+			this.labelCompany.Location = new System.Drawing.Point(114, 12);
+			this.labelCompany.Name = "labelCompany";
+			this.labelCompany.Size = new System.Drawing.Size(215, 13);
+			this.labelCompany.TabIndex = 3;
+			this.labelCompany.Text = "Contoso Labs Corp. ";
 			// 
 			// About
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(392, 116);
-			this.Controls.Add(this.labelVersion1);
-			this.Controls.Add(this.labelVersion0);
+			this.Controls.Add(this.labelCompany);
+			this.Controls.Add(this.labelCopyright);
 			this.Controls.Add(this.labelVersion);
 			this.Controls.Add(this.pictureImage);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
