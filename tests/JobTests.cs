@@ -16,7 +16,7 @@ using Xunit;
 namespace PELDEBEX.CynoTra.Viewer.Tests
 {
     /// <summary>
-    /// One test a job of shared/SCOPE.md, through the example host
+    /// One test for each thing the screen does, through the example host
     /// </summary>
     public class JobTests
     {
