@@ -104,6 +104,7 @@ namespace PELDEBEX.CynoTra.Viewer
 
 				graChart.DrawImage(image, new Rectangle(0, 0, nCutWidth, image.Height), new Rectangle(nMargin, 0, nCutWidth, image.Height), GraphicsUnit.Pixel);
 				graChart.Flush();
+				graChart.Dispose();
 				return bmpCaptureImage;
 			}
 			else
@@ -115,6 +116,7 @@ namespace PELDEBEX.CynoTra.Viewer
 
 				graChart.DrawImage(image, new Rectangle(0, 0, image.Width, nCutWidth), new Rectangle(0, nMargin, image.Width, nCutWidth), GraphicsUnit.Pixel);
 				graChart.Flush();
+				graChart.Dispose();
 				bmpCaptureImage.RotateFlip(RotateFlipType.Rotate90FlipNone);
 				return bmpCaptureImage;
 			}

@@ -214,6 +214,10 @@ namespace CynoTra.Viewer
             g.DrawImage(thoraxImg, new Rectangle(thoraxLoc, new Size(thoraxImg.Width, thoraxImg.Height)));
             g.DrawImage(pelvisImg, new Rectangle(pelvisLoc, new Size(pelvisImg.Width, pelvisImg.Height)));
             g.Flush();
+            g.Dispose();
+            headImg.Dispose();
+            thoraxImg.Dispose();
+            pelvisImg.Dispose();
             return newImage;
         }
 
@@ -236,6 +240,10 @@ namespace CynoTra.Viewer
             g.DrawImage(thoraxImg, new Rectangle(thoraxLoc, new Size(thoraxImg.Width, thoraxImg.Height)));
             g.DrawImage(pelvisImg, new Rectangle(pelvisLoc, new Size(pelvisImg.Width, pelvisImg.Height)));
             g.Flush();
+            g.Dispose();
+            headImg.Dispose();
+            thoraxImg.Dispose();
+            pelvisImg.Dispose();
             return newImage;
         }
     }

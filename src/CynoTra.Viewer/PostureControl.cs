@@ -155,6 +155,7 @@ namespace CynoTra.Viewer
                 zy = zy - ((int)((zy + 4) * g.DpiY) / 96);
                 sy = sy - ((int)(sy * g.DpiY) / 96);
             }
+            g.Dispose();
         }
 
         private void imgSkelFront_MouseClick(object sender, MouseEventArgs e)

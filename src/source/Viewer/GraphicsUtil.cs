@@ -12,13 +12,15 @@ namespace PELDEBEX.CynoTra.Viewer
             PaintPoint(graphics, color, p);
 
             graphics.Flush();
+            graphics.Dispose();
             pictureBox.Refresh();
         }
 
         private static void PaintPoint(Graphics graphics, Color color, Point p)
         {
             graphics.FillEllipse(Brushes.White, p.X, p.Y, 7, 7);
-            graphics.DrawEllipse(new Pen(color, 2f), p.X, p.Y, 7, 7);
+            using (Pen pen = new Pen(color, 2f))
+                graphics.DrawEllipse(pen, p.X, p.Y, 7, 7);
         }
 
         public static void DrawSmallPoint(PictureBox pictureBox, Color color, Point p)
@@ -28,13 +30,15 @@ namespace PELDEBEX.CynoTra.Viewer
             PaintSmallPoint(graphics, color, p);
 
             graphics.Flush();
+            graphics.Dispose();
             pictureBox.Refresh();
         }
 
         private static void PaintSmallPoint(Graphics graphics, Color color, Point p)
         {
             graphics.FillEllipse(Brushes.White, p.X, p.Y, 4, 4);
-            graphics.DrawEllipse(new Pen(color, 1f), p.X, p.Y, 4, 4);
+            using (Pen pen = new Pen(color, 1f))
+                graphics.DrawEllipse(pen, p.X, p.Y, 4, 4);
         }
 
         public static void DrawLine(PictureBox pictureBox, Color color, Point p1, Point p2)
@@ -44,11 +48,13 @@ namespace PELDEBEX.CynoTra.Viewer
 
             Graphics graphics = Graphics.FromImage(pictureBox.Image);
 
-            graphics.DrawLine(new Pen(color, 2f), aux1, aux2);
+            using (Pen pen = new Pen(color, 2f))
+                graphics.DrawLine(pen, aux1, aux2);
             PaintPoint(graphics, color, p1);
             PaintPoint(graphics, color, p2);
 
             graphics.Flush();
+            graphics.Dispose();
             pictureBox.Refresh();
         }
 
@@ -91,13 +97,16 @@ namespace PELDEBEX.CynoTra.Viewer
             aux1.Y -= vScrollX;
             aux2.Y -= vScrollY;
 
+            graph.Dispose();
             graph = Graphics.FromImage(pictureBox.Image);
 
-            graph.DrawLine(new Pen(color, 1f), aux1, aux2);
+            using (Pen pen = new Pen(color, 1f))
+                graph.DrawLine(pen, aux1, aux2);
             PaintSmallPoint(graph, color, aux1);
             PaintSmallPoint(graph, color, aux2);
 
             graph.Flush();
+            graph.Dispose();
             pictureBox.Refresh();
         }
     }

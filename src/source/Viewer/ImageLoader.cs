@@ -244,6 +244,10 @@ namespace PELDEBEX.CynoTra.Viewer
             graphics.DrawImage(thoraxImage, new Rectangle(thoraxPos, new Size(thoraxImage.Width, thoraxImage.Height)));
             graphics.DrawImage(pelvisImage, new Rectangle(pelvisPos, new Size(pelvisImage.Width, pelvisImage.Height)));
             graphics.Flush();
+            graphics.Dispose();
+            headImage.Dispose();
+            thoraxImage.Dispose();
+            pelvisImage.Dispose();
 
             return bmp;
         }
@@ -269,6 +273,10 @@ namespace PELDEBEX.CynoTra.Viewer
             graphics.DrawImage(thoraxImage, new Rectangle(thoraxPos, new Size(thoraxImage.Width, thoraxImage.Height)));
             graphics.DrawImage(pelvisImage, new Rectangle(pelvisPos, new Size(pelvisImage.Width, pelvisImage.Height)));
             graphics.Flush();
+            graphics.Dispose();
+            headImage.Dispose();
+            thoraxImage.Dispose();
+            pelvisImage.Dispose();
 
             return bmp;
         }
