@@ -89,16 +89,16 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         };
 
         /// <summary>
-        /// A plain white photo file of the given size. The photos stay in one folder, which the file dialog opens,
+        /// A plain white photo file of the given size, PNG unless another format is given. The photos stay in one folder, which the file dialog opens,
         /// and have no picture extension: Mono's file dialog makes thumbnails of the pictures in its folder, and can hang closing
         /// </summary>
-        public string Photo(int width, int height)
+        public string Photo(int width, int height, System.Drawing.Imaging.ImageFormat format = null)
         {
             string file = Path.Combine(Photos, Guid.NewGuid().ToString("N") + ".photo");
             using Bitmap bitmap = new Bitmap(width, height);
             using (Graphics graphics = Graphics.FromImage(bitmap))
                 graphics.Clear(Color.White);
-            bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            bitmap.Save(file, format ?? System.Drawing.Imaging.ImageFormat.Png);
             return file;
         }
 

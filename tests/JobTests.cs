@@ -39,13 +39,18 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         public void Upload_ShowsFrontThenLateralPhotoAndEnablesAnalyze()
         {
             using Host host = new Host();
-            host.Answer(Host.Choose(host.Photo(300, 700)), Host.Choose(host.Photo(400, 500)));
+            Image start = host.Field<PictureBox>("picFront").Image;
+            host.Answer(Host.Choose(host.Photo(300, 700, System.Drawing.Imaging.ImageFormat.Gif)), Host.Choose(host.Photo(400, 500)));
 
             host.Toolbar("All_UploadFrontSideAndLateralSide");
 
             Assert.Equal(new Size(300, 700), host.Field<PictureBox>("picFront").Image.Size);
             Assert.Equal(new Size(400, 500), host.Field<PictureBox>("picLateral").Image.Size);
             Assert.True(host.Field<BarButtonItem>("analyzePostureItem").Enabled);
+            Assert.Throws<ArgumentException>(() => start.Width);
+            host.Toolbar("All_StartPosturalAnalysis");
+            Host.Click(host.Field<PictureBox>("picFront"), new Point(100, 100));
+            Assert.NotEqual(Point.Empty, host.Model.ApPoints[0]);
         }
 
         [Fact]
@@ -112,10 +117,12 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
         {
             using Host host = new Host();
             host.Analyze();
+            Image photo = host.Field<PictureBox>("picFront").Image;
 
             host.Toolbar("All_Reset");
 
             PictureBox front = host.Field<PictureBox>("picFront");
+            Assert.Throws<ArgumentException>(() => photo.Width);
             Assert.Equal(new Size(252, 630), front.Image.Size);
             Assert.Equal(DockStyle.Fill, front.Dock);
             Assert.Equal(new Size(126, 315), host.Field<PictureBox>("picSkelFrontSmall").Image.Size);

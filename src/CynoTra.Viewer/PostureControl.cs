@@ -88,14 +88,18 @@ namespace CynoTra.Viewer
             {
                 imgSkelFront.Dock = DockStyle.None;
                 imgSkelFront.SizeMode = PictureBoxSizeMode.AutoSize;
-                imgSkelFront.Image = Image.FromFile(openFileDialog1.FileName);
+                using (Image image = Image.FromFile(openFileDialog1.FileName))
+                using (imgSkelFront.Image)
+                    imgSkelFront.Image = new Bitmap(image);
 
                 openFileDialog1.Title = LanguageService.GetString("CynoTra.OpenLateral");
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     imgSkelSide.Dock = DockStyle.None;
                     imgSkelSide.SizeMode = PictureBoxSizeMode.AutoSize;
-                    imgSkelSide.Image = Image.FromFile(openFileDialog1.FileName);
+                    using (Image image = Image.FromFile(openFileDialog1.FileName))
+                    using (imgSkelSide.Image)
+                        imgSkelSide.Image = new Bitmap(image);
                     mnuBeginAnalysis.Enabled = true;
                 }
             }
@@ -106,7 +110,9 @@ namespace CynoTra.Viewer
             _model = new Impl.PostureAnalysisModel();
             mnuBeginAnalysis.Enabled = false;
             mnuGenerateReport.Enabled = false;
+            imgSkelFront.Image.Dispose();
             imgSkelFront.Image = Resources.skel_front;
+            imgSkelSide.Image.Dispose();
             imgSkelSide.Image = Resources.skel_side;
             imgSkelFrontSmall.Image = Resources.skel_front_small;
             imgSkelSideSmall.Image = Resources.skel_side_small;

@@ -118,14 +118,18 @@ namespace PELDEBEX.CynoTra.Viewer
             {
                 picFront.Dock = DockStyle.None;
                 picFront.SizeMode = PictureBoxSizeMode.AutoSize;
-                picFront.Image = Image.FromFile(dlgOpenImageFile.FileName);
+                using (Image image = Image.FromFile(dlgOpenImageFile.FileName))
+                using (picFront.Image)
+                    picFront.Image = new Bitmap(image);
 
                 dlgOpenImageFile.Title = LanguageService.GetString("CynoTra_DialogSideUploadFile"); 
                 if (dlgOpenImageFile.ShowDialog() == DialogResult.OK)
                 {
                     picLateral.Dock = DockStyle.None;
                     picLateral.SizeMode = PictureBoxSizeMode.AutoSize;
-                    picLateral.Image = Image.FromFile(dlgOpenImageFile.FileName);
+                    using (Image image = Image.FromFile(dlgOpenImageFile.FileName))
+                    using (picLateral.Image)
+                        picLateral.Image = new Bitmap(image);
 
                     analyzePostureItem.Enabled = true;
                 }
@@ -140,7 +144,9 @@ namespace PELDEBEX.CynoTra.Viewer
             _model = new PostureAnalysisModel();
             analyzePostureItem.Enabled = false;
             printPreviewItem.Enabled = false;
+            picFront.Image.Dispose();
             picFront.Image = LayoutResources.skel_front;
+            picLateral.Image.Dispose();
             picLateral.Image = LayoutResources.skel_side;
             picSkelFrontSmall.Image = LayoutResources.skel_front_small;
             picSkelSideSmall.Image = LayoutResources.skel_side_small;
