@@ -139,7 +139,8 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Host.Config.SaveConfig();
             host.Analyze();
             XtraReport report = null;
-            host.Answer(Host.Inspect<ReportPreviewForm>(form => report = form.Report));
+            Size logo = Size.Empty;
+            host.Answer(Host.Inspect<ReportPreviewForm>(form => logo = ((Image)(report = form.Report).Parameters["HeaderImage"].Value).Size));
 
             host.Toolbar("All_PrintPreview");
 
@@ -152,9 +153,23 @@ namespace PELDEBEX.CynoTra.Viewer.Tests
             Assert.Equal(doctorsNotes, text.Contains(LanguageService.GetString("CynoTra_DoctorNoteTitle")));
             Assert.Contains(string.Format("   {0}   DEG", host.Model.PostureScore), text);
             Assert.Contains(string.Format("   {0}   Cm", host.Model.LateralDeviation), text);
-            Assert.Equal(new Size(40, 30), ((Image)report.Parameters["HeaderImage"].Value).Size);
+            Assert.Equal(new Size(40, 30), logo);
+            Assert.Throws<ArgumentException>(() => ((Image)report.Parameters["HeaderImage"].Value).Width);
             Assert.Same(host.Field<PictureBox>("picModelSide").Image, report.Parameters["ImageGr2"].Value);
             Assert.Same(host.Field<PictureBox>("picSkelSideSmall").Image, report.Parameters["ImageGrAng2"].Value);
+        }
+
+        [Fact]
+        public void Print_WithAMissingLogoFileFailsAndLeavesTheCursorAsItWas()
+        {
+            using Host host = new Host();
+            Host.Config.Logo = Path.Combine(host.Depot, "moved.png");
+            Host.Config.SaveConfig();
+            host.Analyze();
+
+            Assert.Throws<FileNotFoundException>(() => host.Toolbar("All_PrintPreview"));
+
+            Assert.Equal(Cursors.Default, host.Control.Cursor);
         }
 
         [Fact]

@@ -395,7 +395,7 @@ namespace CynoTra.Viewer
 
         private void mnuGenerateReport_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
+            Cursor.Current = Cursors.WaitCursor;
 
             Report report = new Report();
             report.Parameters["pmClinicName"].Value = CynoTraConfig.instanceOf().ClinicName;
@@ -444,6 +444,7 @@ namespace CynoTra.Viewer
             if (contact != null)
             {
                 string file = Path.GetTempFileName();
+                File.Delete(file);
                 file = Path.ChangeExtension(file, "pdf");
                 report.ExportToPdf(file);
 
@@ -452,8 +453,9 @@ namespace CynoTra.Viewer
 
             //Show Preview of report
             report.ShowPreviewDialog();
+            ((Image)report.Parameters["pmLogo"].Value).Dispose();
 
-            Cursor = Cursors.Default;
+            Cursor.Current = Cursors.Default;
         }
 
         private PELDEBEX.Client.Framework.Business.IEntityItem GetSelectedContact()

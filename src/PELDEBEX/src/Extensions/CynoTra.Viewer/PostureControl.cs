@@ -481,7 +481,7 @@ namespace PELDEBEX.CynoTra.Viewer
 
         private void printPreviewItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
+            Cursor.Current = Cursors.WaitCursor;
 
             Report report = new Report();
 
@@ -577,7 +577,8 @@ namespace PELDEBEX.CynoTra.Viewer
             }
 
             report.ShowPreviewDialog();
-            Cursor = Cursors.Default;
+            ((Image)report.Parameters["HeaderImage"].Value).Dispose();
+            Cursor.Current = Cursors.Default;
         }
 
         /// <summary>
